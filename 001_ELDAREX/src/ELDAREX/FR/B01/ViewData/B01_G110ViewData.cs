@@ -1,0 +1,91 @@
+using System.ComponentModel;
+using Terasoluna.Validation.Validators;
+using Terasoluna.Windows.ViewModel.Validation;
+
+namespace ELDAREX.FR.B01.ViewData
+{
+    /// <summary>
+    /// B01G110画面のViewDataクラスです。
+    /// </summary>
+    [DefaultRuleset("RS01")]
+    public class B01_G110ViewData : ValidatableRootViewData
+    {
+        #region 表示項目
+        /// <summary>
+        /// 読込ファイルを取得・設定します。
+        /// </summary>
+        [DisplayName("読込ファイル")]
+        public virtual string FilePathText { get; set; }
+
+        /// <summary>
+        /// 利用者番号を取得・設定します。
+        /// </summary>
+        [AlphaNumericStringValidator(Tag = "利用者番号", Ruleset = "RS01")]
+        [DisplayName("利用者番号")]
+        public virtual string SearchRiyoushaBangou { get; set; }
+
+        /// <summary>
+        /// 取引先名を取得・設定します。
+        /// </summary>
+        [DisplayName("取引先名")]
+        public virtual string SearchTorihikisakiMei { get; set; }
+
+        /// <summary>
+        /// 金融機関コードを取得・設定します。
+        /// </summary>
+        [DisplayName("金融機関コード")]
+        [NumericStringValidator(Tag = "金融機関コード", Ruleset = "RS01")]
+        public virtual string SearchBankCode { get; set; }
+
+        /// <summary>
+        /// 支店コードを取得・設定します。
+        /// </summary>
+        [DisplayName("支店コード")]
+        [NumericStringValidator(Tag = "支店コード", Ruleset = "RS01")]
+        public virtual string SearchShitenCode { get; set; }
+
+        /// <summary>
+        /// 口座種別を取得・設定します。
+        /// </summary>
+        [DisplayName("口座種別")]
+        public virtual string SearchKouzaShubetsu { get; set; }
+
+        /// <summary>
+        /// 口座番号を取得・設定します。
+        /// </summary>
+        [DisplayName("口座番号")]
+        [NumericStringValidator(Tag = "口座番号", Ruleset = "RS01")]
+        public virtual string SearchKouzaBangou { get; set; }
+
+        /// <summary>
+        /// 利用者番号を取得・設定します。
+        /// </summary>
+        public virtual string RiyoushaBangou { get; set; }
+
+        /// <summary>
+        /// 取引先名を取得・設定します。
+        /// </summary>
+        public virtual string TorihikisakiMei { get; set; }
+
+        /// <summary>
+        /// 金融機関コードを取得・設定します。
+        /// </summary>
+        public virtual string BankCode { get; set; }
+
+        /// <summary>
+        /// 支店コードを取得・設定します。
+        /// </summary>
+        public virtual string ShitenCode { get; set; }
+
+        /// <summary>
+        /// 口座種別を取得・設定します。
+        /// </summary>
+        public virtual string KouzaShubetsu { get; set; }
+
+        /// <summary>
+        /// 口座番号を取得・設定します。
+        /// </summary>
+        public virtual string KouzaBangou { get; set; }
+        #endregion
+    }
+}

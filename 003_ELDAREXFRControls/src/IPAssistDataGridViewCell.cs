@@ -1,0 +1,5 @@
+namespace ELDAREX.FR.Controls {
+    public interface IPAssistDataGridViewCell {
+        string ParseValue(string source);
+    }
+}

@@ -1,0 +1,10 @@
+namespace ELDAREX.FR.Controls
+{
+    public class PAssistDataGridViewCalendarColumn : System.Windows.Forms.DataGridViewColumn
+    {
+        public PAssistDataGridViewCalendarColumn()
+        {
+            this.CellTemplate = new PAssistDataGridViewCalendarCell();
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace ELDAREX.FR.Controls.Utils {
+    static class ControlItem {
+        public const string PASSIST_CATEGORY = "PackageAssist";
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+namespace V01.ELDAREX.FR.B01.Dto
+{
+    /// <summary>
+    /// 入力Dto
+    /// </summary>
+    public class B01G100E09InputDto
+    {
+        /// <summary>
+        /// 取引先情報データリスト
+        /// </summary>
+        List<B01.Dto.TorihikisakiJoho> _DataList = new List<B01.Dto.TorihikisakiJoho>();
+
+        /// <summary>
+        /// 取引先情報データリストを取得
+        /// </summary>
+        public List<B01.Dto.TorihikisakiJoho> DataList
+        {
+            get
+            {
+                return _DataList;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace V03.ELDAREX.FR.Z01.Dto
+{
+    public class Z01G520E03InputDto
+    {
+        public string FormatNo { get; set; }
+
+        public string FormatName { get; set; }
+
+        public string HeaderRecordUmu { get; set; }
+
+        public string CSVFormatFileSyubetsuCode { get; set; }
+
+        public string TaisyouFile { get; set; }
+
+        public bool RiyoushajohoHokanUmu1 { get; set; }
+
+        public bool RiyoushajohoHokanUmu2 { get; set; }
+
+        public List<CsvFormatNestedDto> FormatJohoList1 { get; set; }
+
+        public List<CsvFormatNestedDto> FormatJohoList2 { get; set; }
+    }
+}
