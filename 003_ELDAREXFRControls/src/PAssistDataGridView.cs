@@ -1,4 +1,3 @@
-using ELDAREX.FR.Common.Exceptions;
 using ELDAREX.FR.Common.Messages;
 using ELDAREX.FR.Controls.Utils;
 using System;

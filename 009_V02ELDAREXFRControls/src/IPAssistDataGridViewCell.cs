@@ -1,7 +1,7 @@
 using System.Windows.Forms;
-using V02.ELDAREX.FR.Controls.Utils;
+using V03.ELDAREX.FR.Controls.Utils;
 
-namespace V02.ELDAREX.FR.Controls
+namespace V03.ELDAREX.FR.Controls
 {
 	public interface IPAssistDataGridViewCell
 	{

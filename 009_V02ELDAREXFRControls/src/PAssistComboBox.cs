@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-namespace V02.ELDAREX.FR.Controls
+namespace V03.ELDAREX.FR.Controls
 {
     /// <summary>
     /// コンボボックスクラス

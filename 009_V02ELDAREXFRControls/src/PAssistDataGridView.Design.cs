@@ -1,4 +1,4 @@
-namespace V02.ELDAREX.FR.Controls
+namespace V03.ELDAREX.FR.Controls
 {
     using System.Windows.Forms;
     

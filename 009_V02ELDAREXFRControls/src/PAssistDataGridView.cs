@@ -8,12 +8,13 @@ using System.IO;
 using System.Security.Permissions;
 using System.Text;
 using System.Windows.Forms;
-using V02.ELDAREX.FR.Common.Messages;
-using V02.ELDAREX.FR.Common.Utils;
-using V02.ELDAREX.FR.Controls.Utils;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Controls.Utils;
+using ELDAREX.FR.Controls;
 using Terasoluna.Windows.Forms.MessageNotification;
 
-namespace V02.ELDAREX.FR.Controls
+namespace V03.ELDAREX.FR.Controls
 {
     /// <summary>
     /// PackageAssist DataGridView

@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Terasoluna.Windows.Forms.Controls;
-using V02.ELDAREX.FR.Controls.Utils;
+using V03.ELDAREX.FR.Controls.Utils;
 
-namespace V02.ELDAREX.FR.Controls
+namespace V03.ELDAREX.FR.Controls
 {
     /// <summary>
     /// マルチselectの選択状態を退避・復元するためのクラス。

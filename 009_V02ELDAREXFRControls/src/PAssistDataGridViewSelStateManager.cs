@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Terasoluna.Windows.Forms.Controls;
-using V02.ELDAREX.FR.Controls.Utils;
+using V03.ELDAREX.FR.Controls.Utils;
 using Terasoluna.Logging;
 
-namespace V02.ELDAREX.FR.Controls {
+namespace V03.ELDAREX.FR.Controls {
     /// <summary>
     /// DataGridView選択状態管理クラス
     /// </summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace V02.ELDAREX.FR.Controls
+namespace V03.ELDAREX.FR.Controls
 {
     /// <summary>
     /// PAssist テキストボックスレイアウトダブルクリック対応編集可能非数値セルクラスです。

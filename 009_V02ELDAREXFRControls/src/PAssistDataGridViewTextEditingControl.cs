@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace V02.ELDAREX.FR.Controls
+namespace V03.ELDAREX.FR.Controls
 {
     /// <summary>
     /// DataGridViewのTextBox編集コントロール

@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using V02.ELDAREX.FR.Controls.Utils;
+using V03.ELDAREX.FR.Controls.Utils;
 
-namespace V02.ELDAREX.FR.Controls {
+namespace V03.ELDAREX.FR.Controls {
     /// <summary>
     /// テキストボックス
     /// 現在書式に応じた入力制御を行います

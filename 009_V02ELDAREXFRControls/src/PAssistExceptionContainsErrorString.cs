@@ -1,7 +1,7 @@
 using System;
 using Terasoluna.Logging;
 
-namespace V02.ELDAREX.FR.Controls {
+namespace V03.ELDAREX.FR.Controls {
   class PAssistExceptionContainsErrorString : Exception {
 
     public int lineNo { get; set; }

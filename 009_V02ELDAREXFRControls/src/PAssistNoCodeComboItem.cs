@@ -1,6 +1,6 @@
 using Terasoluna.Windows.Forms;
 
-namespace V02.ELDAREX.FR.Controls
+namespace V03.ELDAREX.FR.Controls
 {
     /// <summary>
     /// コンボボックス項目Bean(コンボボックスで選択したときにValueMemberを含めない)

@@ -245,7 +245,7 @@ namespace ELDAREX.FR.Controls.Utils
         /// </summary>
         /// <param name="control"></param>
         /// <param name="action"></param>
-        public static void ExecuteActionAllControls(Control control, Action<Control> action)
+        public static void ExecuteActionAllControls(this Control control, Action<Control> action)
         {
             action.Invoke(control);
             foreach (Control ctl in control.Controls)

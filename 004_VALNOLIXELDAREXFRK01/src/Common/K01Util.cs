@@ -17,6 +17,7 @@ namespace VALNOLIX.ELDAREX.FR.K01.Common
         {
             // ディレクトリに対する変更
             DirectoryInfo di = new DirectoryInfo(directoryPath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             DirectorySecurity ds = di.GetAccessControl();
             ds.AddAccessRule(
                 new FileSystemAccessRule("Users",
@@ -34,6 +35,7 @@ namespace VALNOLIX.ELDAREX.FR.K01.Common
         {
             // ファイルに対する変更
             FileInfo di = new FileInfo(filePath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             FileSecurity ds = di.GetAccessControl();
             ds.AddAccessRule(
                 new FileSystemAccessRule("Users",

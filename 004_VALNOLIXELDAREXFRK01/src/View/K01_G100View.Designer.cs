@@ -31,7 +31,7 @@ namespace VALNOLIX.ELDAREX.FR.K01.View
             this.formForwarder_V03_Z01G100 = new Terasoluna.Windows.Forms.Controls.FormForwarder(this.components);
             this.event_K01G100E01 = new Terasoluna.Windows.Forms.Controls.EventProcessWorker(this.components);
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.BankCodeListComboBox = new V02.ELDAREX.FR.Controls.PAssistComboBox(this.components);
+            this.BankCodeListComboBox = new V03.ELDAREX.FR.Controls.PAssistComboBox(this.components);
             this.K01G100ViewDataBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.ExitButon = new System.Windows.Forms.Button();
@@ -250,7 +250,7 @@ namespace VALNOLIX.ELDAREX.FR.K01.View
         private System.Windows.Forms.Button SelectButton;
         private System.Windows.Forms.Button ExitButon;
         private System.Windows.Forms.Label label1;
-        private V02.ELDAREX.FR.Controls.PAssistComboBox BankCodeListComboBox;
+        private V03.ELDAREX.FR.Controls.PAssistComboBox BankCodeListComboBox;
         private Terasoluna.Windows.Forms.Controls.EventProcessWorker dummyEventProcessWorker;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.FlowLayoutPanel mainPanel;

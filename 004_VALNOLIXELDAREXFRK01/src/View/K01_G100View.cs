@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Terasoluna.Windows.Forms.FormForward;
-using V02.ELDAREX.FR.Controls;
+using V03.ELDAREX.FR.Controls;
 using Terasoluna.Windows.Forms.MessageNotification;
 using VALNOLIX.ELDAREX.FR.Common.Messages;
 using VALNOLIX.ELDAREX.FR.K01.ViewData;

@@ -8,7 +8,8 @@ using System.Reflection;
 using System.Runtime;
 using System.Text;
 using System.Windows.Forms;
-using V01.ELDAREX.FR.Resources;
+using ELDAREX.FR.Controls;
+using V03.ELDAREX.FR.Controls;
 
 namespace V01.ELDAREX.FR.Controls.Utils
 {

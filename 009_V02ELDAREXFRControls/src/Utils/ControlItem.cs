@@ -1,6 +1,6 @@
 using System;
 
-namespace V02.ELDAREX.FR.Controls.Utils
+namespace V03.ELDAREX.FR.Controls.Utils
 {
 	internal static class ControlItem
 	{

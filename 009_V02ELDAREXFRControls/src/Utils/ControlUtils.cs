@@ -7,8 +7,9 @@ using System.IO;
 using System.Linq;
 using System.Globalization;
 using System.ComponentModel;
+using ELDAREX.FR.Controls;
 
-namespace V02.ELDAREX.FR.Controls.Utils {
+namespace V03.ELDAREX.FR.Controls.Utils {
 	public static class ControlUtils {
 		#region 数値テキストボックス
 

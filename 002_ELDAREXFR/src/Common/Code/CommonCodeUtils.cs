@@ -19,7 +19,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">データ区分</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetDataKbn(string kbn, string defaultRet)
+        public static string GetDataKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.DATAKBN_HEADER_RECORD.Equals(kbn))
             {
@@ -54,7 +54,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">種別コード</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetSyubetsuCode(string kbn, string defaultRet)
+        public static string GetSyubetsuCode(string kbn, string defaultRet = null)
         {
             if (CommonCode.SYUBETSUCODE_HASSEI_SAIMUSYA_SEIKYU.Equals(kbn))
             {
@@ -96,7 +96,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">データレコード区分</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetDataRecordKbn(string kbn, string defaultRet)
+        public static string GetDataRecordKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.DATARECORDKBN_HASSEI_SAIMUSYA.Equals(kbn))
             {
@@ -144,7 +144,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">文字コード区分</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetMojiCodeKbn(string kbn, string defaultRet)
+        public static string GetMojiCodeKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.MOJICODEKBN_JIS.Equals(kbn))
             {
@@ -169,7 +169,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">預金種目</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetYokinSyumok(string kbn, string defaultRet)
+        public static string GetYokinSyumok(string kbn, string defaultRet = null)
         {
             if (CommonCode.YOKINSYUMOK_FUTSUU.Equals(kbn))
             {
@@ -197,7 +197,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">譲渡禁止特約を記録しているかどうか</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetJyotoSeigenUmuFlg(string kbn, string defaultRet)
+        public static string GetJyotoSeigenUmuFlg(string kbn, string defaultRet = null)
         {
             if (CommonCode.JYOTOSEIGENUMUFLG_NASHI.Equals(kbn))
             {
@@ -221,7 +221,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">保証随伴約款の記録フラグ</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetHosyouZuihanFlg(string kbn, string defaultRet)
+        public static string GetHosyouZuihanFlg(string kbn, string defaultRet = null)
         {
             if (CommonCode.HOSYOUZUIHANFLG_NASHI.Equals(kbn))
             {
@@ -246,7 +246,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">エラー情報区分</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetErrorKbn(string kbn, string defaultRet)
+        public static string GetErrorKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.ERRORKBN_ERROR.Equals(kbn))
             {
@@ -274,7 +274,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">「確認票作成有無」に設定された値</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetKakuninhyoSakuseiUmuFlg(string kbn, string defaultRet)
+        public static string GetKakuninhyoSakuseiUmuFlg(string kbn, string defaultRet = null)
         {
             if (CommonCode.KAKUNINHYOSAKUSEIUMUFLG_NASHI.Equals(kbn))
             {
@@ -298,7 +298,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">依頼一覧フォーマットの「出力FILEの種別」に設定された値</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetShuturyokuFileKsk(string kbn, string defaultRet)
+        public static string GetShuturyokuFileKsk(string kbn, string defaultRet = null)
         {
             if (CommonCode.SHUTURYOKUFILEKSK_EXCEL.Equals(kbn))
             {
@@ -322,7 +322,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">分割譲渡区分</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetJyotoKbn(string kbn, string defaultRet)
+        public static string GetJyotoKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.JYOTOKBN_ICHIBU.Equals(kbn))
             {
@@ -349,7 +349,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">ファイル種別コード</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetCsvFileSyubetsuCode(string kbn, string defaultRet)
+        public static string GetCsvFileSyubetsuCode(string kbn, string defaultRet = null)
         {
             if (CommonCode.CSVFILESYUBETSUCODE_HASSEI_SAIMUSYA_SEIKYU.Equals(kbn))
             {
@@ -385,7 +385,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">口座種別区分</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetKouzaSyubetsuKbn(string kbn, string defaultRet)
+        public static string GetKouzaSyubetsuKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.KOUZASYUBETSUKBN_NASHI.Equals(kbn))
             {
@@ -409,7 +409,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">発生記録（債権者請求）メニューの表示状態</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetHasseiKirokuSaikensyaMenu(string kbn, string defaultRet)
+        public static string GetHasseiKirokuSaikensyaMenu(string kbn, string defaultRet = null)
         {
             if (CommonCode.HASSEIKIROKUSAIKENSYAMENU_NASHI.Equals(kbn))
             {
@@ -433,7 +433,7 @@ namespace ELDAREX.FR.Common.Code
         /// </summary>
         /// <param name="kbn">保証随伴約款有無選択可否</param>
         /// <param name="defaultRet">キーが存在しないときの戻り値</param>
-        public static string GetHosyouZuihanUmuSentakuKahi(string kbn, string defaultRet)
+        public static string GetHosyouZuihanUmuSentakuKahi(string kbn, string defaultRet = null)
         {
             if (CommonCode.HOSYOUZUIHANUMUSENTAKUKAHI_HUKA.Equals(kbn))
             {

@@ -49,6 +49,7 @@ namespace ELDAREX.FR.Common.Settings
             base.OnFileCreated();
 
             FileInfo fileInfo = new System.IO.FileInfo(this.FilePath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             FileSecurity fileSecurity = fileInfo.GetAccessControl();
 
             fileSecurity.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.FullControl, AccessControlType.Allow));

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Terasoluna.Validation.Validators;
-using ELDAREX.FR.Common.ApplicationBase;
 
 namespace ELDAREX.FR.Common.Validation
 {

@@ -13,7 +13,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetDataKbn(string kbn, string defaultRet)
+        public static string GetDataKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.DATAKBN_HEADER_RECORD.Equals(kbn))
                 return "ヘッダレコード";
@@ -33,7 +33,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetSyubetsuCode(string kbn, string defaultRet)
+        public static string GetSyubetsuCode(string kbn, string defaultRet = null)
         {
             if (CommonCode.SYUBETSUCODE_HASSEI_SAIMUSYA_SEIKYU.Equals(kbn))
                 return "発生記録（債務者）請求";
@@ -57,7 +57,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetDataRecordKbn(string kbn, string defaultRet)
+        public static string GetDataRecordKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.DATARECORDKBN_HASSEI_SAIMUSYA.Equals(kbn))
                 return "発生\n（債務者請求）";
@@ -85,7 +85,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetMojiCodeKbn(string kbn, string defaultRet)
+        public static string GetMojiCodeKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.MOJICODEKBN_JIS.Equals(kbn))
                 return "JIS";
@@ -101,7 +101,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetYokinSyumok(string kbn, string defaultRet)
+        public static string GetYokinSyumok(string kbn, string defaultRet = null)
         {
             if (CommonCode.YOKINSYUMOK_FUTSUU.Equals(kbn))
                 return "普通";
@@ -121,7 +121,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetJyotoSeigenUmuFlg(string kbn, string defaultRet)
+        public static string GetJyotoSeigenUmuFlg(string kbn, string defaultRet = null)
         {
             if (CommonCode.JYOTOSEIGENUMUFLG_NASHI.Equals(kbn))
                 return "無";
@@ -137,7 +137,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetHosyouZuihanFlg(string kbn, string defaultRet)
+        public static string GetHosyouZuihanFlg(string kbn, string defaultRet = null)
         {
             if (CommonCode.HOSYOUZUIHANFLG_NASHI.Equals(kbn))
                 return "無";
@@ -153,7 +153,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetErrorKbn(string kbn, string defaultRet)
+        public static string GetErrorKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.ERRORKBN_ERROR.Equals(kbn))
                 return "エラー";
@@ -171,7 +171,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetKakuninhyoSakuseiUmuFlg(string kbn, string defaultRet)
+        public static string GetKakuninhyoSakuseiUmuFlg(string kbn, string defaultRet = null)
         {
             if (CommonCode.KAKUNINHYOSAKUSEIUMUFLG_NASHI.Equals(kbn))
                 return "無";
@@ -187,7 +187,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetShuturyokuFileKsk(string kbn, string defaultRet)
+        public static string GetShuturyokuFileKsk(string kbn, string defaultRet = null)
         {
             if (CommonCode.SHUTURYOKUFILEKSK_EXCEL.Equals(kbn))
                 return "Excel";
@@ -203,7 +203,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetJyotoKbn(string kbn, string defaultRet)
+        public static string GetJyotoKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.JYOTOKBN_ICHIBU.Equals(kbn))
                 return "一部";
@@ -219,7 +219,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetCsvFileSyubetsuCode(string kbn, string defaultRet)
+        public static string GetCsvFileSyubetsuCode(string kbn, string defaultRet = null)
         {
             if (CommonCode.CSVFILESYUBETSUCODE_HASSEI_SAIMUSYA_SEIKYU.Equals(kbn))
                 return "発生記録（債務者）請求";
@@ -251,7 +251,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetKouzaSyubetsuKbn(string kbn, string defaultRet)
+        public static string GetKouzaSyubetsuKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.KOUZASYUBETSUKBN_NASHI.Equals(kbn))
                 return "別段なし";
@@ -267,7 +267,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetHasseiKirokuSaikensyaMenu(string kbn, string defaultRet)
+        public static string GetHasseiKirokuSaikensyaMenu(string kbn, string defaultRet = null)
         {
             if (CommonCode.HASSEIKIROKUSAIKENSYAMENU_NASHI.Equals(kbn))
                 return "表示無";
@@ -283,7 +283,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetHosyouZuihanUmuSentakuKahi(string kbn, string defaultRet)
+        public static string GetHosyouZuihanUmuSentakuKahi(string kbn, string defaultRet = null)
         {
             if (CommonCode.HOSYOUZUIHANUMUSENTAKUKAHI_HUKA.Equals(kbn)) {
                 return "選択不可";
@@ -300,7 +300,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetCsvFileSyutsuryokuUmuFlg(string kbn, string defaultRet)
+        public static string GetCsvFileSyutsuryokuUmuFlg(string kbn, string defaultRet = null)
         {
             if (CommonCode.CSVFILESYUTSURYOKUUMUFLG_NASHI.Equals(kbn)) {
                 return "無";
@@ -317,7 +317,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetZengakuJyotoJiKingakuNyuryoku(string kbn, string defaultRet)
+        public static string GetZengakuJyotoJiKingakuNyuryoku(string kbn, string defaultRet = null)
         {
             if (CommonCode.ZENGAKUJOTOJIKINGAKUNYURYOKUKAHI_SHINAI.Equals(kbn)) {
                 return "入力しない";
@@ -334,7 +334,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetTachibaCode(string kbn, string defaultRet)
+        public static string GetTachibaCode(string kbn, string defaultRet = null)
         {
             if (CommonCode.TACHIBACODE_SAIKENSYA.Equals(kbn))
                 return "債権者";
@@ -362,7 +362,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetKaijiSyubetsuCode(string kbn, string defaultRet)
+        public static string GetKaijiSyubetsuCode(string kbn, string defaultRet = null)
         {
             if (CommonCode.KAIJISYUBETSUCODE_KIROKU_JIKOU.Equals(kbn))
                 return "記録事項開示";
@@ -376,7 +376,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetShiharaitouKirokuUmuFlg(string kbn, string defaultRet)
+        public static string GetShiharaitouKirokuUmuFlg(string kbn, string defaultRet = null)
         {
             if (CommonCode.SHIHARAITOUKIROKUUMUFLG_NASHI.Equals(kbn))
                 return "無";
@@ -398,7 +398,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetKaijiKekkaKakuninTaisyouKbn(string kbn, string defaultRet)
+        public static string GetKaijiKekkaKakuninTaisyouKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.KAIJIKEKKAKAKUNINTAISYOUKBN_MIKESSAI_SAIKEN.Equals(kbn))
                 return "未決済電子債権一覧（立場コード：債権者）";
@@ -420,7 +420,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetSaikenJyotaiTorikeshiSyuturyokuKbnCode(string kbn, string defaultRet)
+        public static string GetSaikenJyotaiTorikeshiSyuturyokuKbnCode(string kbn, string defaultRet = null)
         {
             if (CommonCode.SAIKENJYOTAITORIKESHISYUTURYOKUKBNCODE_SHINAI.Equals(kbn)) {
                 return "出力しない";
@@ -437,7 +437,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetTsuuchiKakuninTaisyouKbn(string kbn, string defaultRet)
+        public static string GetTsuuchiKakuninTaisyouKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.TSUUCHIKAKUNINTAISYOUKBN_UKEIRE_SAIKEN.Equals(kbn)) {
                 return "受入債権一覧（発生・譲渡による受入）";
@@ -454,7 +454,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetYoyakuTsuuchiShutsuryoku(string kbn, string defaultRet)
+        public static string GetYoyakuTsuuchiShutsuryoku(string kbn, string defaultRet = null)
         {
             if (CommonCode.YOYAKUTSUUCHISHUTURYOKUKBNCODE_SHINAI.Equals(kbn)) {
                 return "出力しない";
@@ -471,7 +471,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetTorikeshiKbn(string kbn, string defaultRet)
+        public static string GetTorikeshiKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.TORIKESHIKBN_TORIKESHI.Equals(kbn)) {
                 return "取消";
@@ -488,7 +488,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetCSVFormatName(string kbn, string defaultRet)
+        public static string GetCSVFormatName(string kbn, string defaultRet = null)
         {
             if (CommonCode.CSVFORMATFILESYUBETSUCODE_HASSEI_SAIMUSYA.Equals(kbn)) {
                 return "発生記録（債務者）請求";
@@ -515,7 +515,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetHeaderRecordUmu(string kbn, string defaultRet)
+        public static string GetHeaderRecordUmu(string kbn, string defaultRet = null)
         {
             if (CommonCode.CSVFORMATHEADERRECORDUMU_NASHI.Equals(kbn)) {
                 return "ヘッダレコード無";
@@ -531,7 +531,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetCsvFormatShokiti(string kbn, string defaultRet)
+        public static string GetCsvFormatShokiti(string kbn, string defaultRet = null)
         {
             if (CommonCode.CSVFORMATSHOKITI_ASSIST.Equals(kbn)) {
                 return "一括請求Assist標準";
@@ -547,7 +547,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetCsvFormatShokitiSyuturyoku(string kbn, string defaultRet)
+        public static string GetCsvFormatShokitiSyuturyoku(string kbn, string defaultRet = null)
         {
             if (CommonCode.CSVFORMATSHOKITI_ASSIST.Equals(kbn)) {
                 return "一括請求Assist標準";
@@ -581,7 +581,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Code
         /// <param name="kbn"></param>
         /// <param name="defaultRet"></param>
         /// <returns></returns>
-        public static string GetShohizeiSanshutsuKbn(string kbn, string defaultRet)
+        public static string GetShohizeiSanshutsuKbn(string kbn, string defaultRet = null)
         {
             if (CommonCode.SHOHIZEISANSHUTSUKBN_SHINAI.Equals(kbn)) {
                 return "自動計算しない";

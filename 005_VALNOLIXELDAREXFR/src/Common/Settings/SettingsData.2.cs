@@ -3,7 +3,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Settings
     /// <summary>
     /// 設定ファイルの設定値を格納するクラス
     /// </summary>
-    public class SettingsData
+    public partial class SettingsData
     {
         /// <summary>
         /// 請求者番号

@@ -21,6 +21,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Util
         public static void AddDirectoryFullControlPermissionForUsers(string directoryPath)
         {
             DirectoryInfo di = new DirectoryInfo(directoryPath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             DirectorySecurity ds = di.GetAccessControl();
             // FileSystemAccessRuleを作成する
             FileSystemAccessRule fsar =
@@ -39,6 +40,7 @@ namespace VALNOLIX.ELDAREX.FR.Common.Util
         public static void AddFileFullControlPermissonForUsers(string filePath)
         {
             FileInfo fi = new FileInfo(filePath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             FileSecurity fs = fi.GetAccessControl();
             // FileSystemAccessRuleを作成する
             FileSystemAccessRule fsar =

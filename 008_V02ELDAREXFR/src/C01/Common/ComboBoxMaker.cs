@@ -1,5 +1,5 @@
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using V02.ELDAREX.FR.Controls;
+using V03.ELDAREX.FR.Controls;
 
 namespace V02.ELDAREX.FR.C01.Common
 {

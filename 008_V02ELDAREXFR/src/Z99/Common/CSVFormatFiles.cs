@@ -1,4 +1,4 @@
-using V02.ELDAREX.FR.Z01.Common;
+using V03.ELDAREX.FR.Z01.Common;
 
 namespace V02.ELDAREX.FR.Z99.Common
 {

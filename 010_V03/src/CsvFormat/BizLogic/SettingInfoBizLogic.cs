@@ -331,6 +331,7 @@ namespace CsvFormat.BizLogic
         private void GrantFullControllForDir(String directoryPath)
         {
             DirectoryInfo dInfo = new DirectoryInfo(directoryPath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             DirectorySecurity dSecurity = dInfo.GetAccessControl();
             dSecurity.AddAccessRule(
                 new FileSystemAccessRule("Users",
@@ -346,6 +347,7 @@ namespace CsvFormat.BizLogic
         private void GrantFullControllForFile(String filePath)
         {
             FileInfo fInfo = new FileInfo(filePath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             FileSecurity fSecurity = fInfo.GetAccessControl();
             fSecurity.AddAccessRule(
                 new FileSystemAccessRule("Users",

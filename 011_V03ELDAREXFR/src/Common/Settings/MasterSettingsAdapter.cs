@@ -84,6 +84,7 @@ namespace V03.ELDAREX.FR.Common.Settings
             base.OnFileCreated();
 
             FileInfo info = new FileInfo(this.FilePath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             FileSecurity sec = info.GetAccessControl();
             sec.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.FullControl, AccessControlType.Allow));
             info.SetAccessControl(sec);

@@ -199,6 +199,7 @@ namespace ELDAREX.FR.B01.Common
         public static void AddFileFullControlPermissonForUsers(String filePath)
         {
             FileInfo info = new FileInfo(filePath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             FileSecurity accessControl = info.GetAccessControl();
             // ユーザーアクセス制限を解除し、フルコントロール権限を付与
             accessControl.AddAccessRule(new FileSystemAccessRule("Users",

@@ -313,6 +313,7 @@ namespace V01.ELDAREX.FR.B01.Common
         public static void AddFileFullControlPermissonForUsers(string filePath)
         {
             FileInfo file = new FileInfo(filePath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             FileSecurity fileSec = file.GetAccessControl();
             fileSec.AddAccessRule(new FileSystemAccessRule(@"Users",
                                                         FileSystemRights.FullControl,

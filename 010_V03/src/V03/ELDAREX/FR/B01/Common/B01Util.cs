@@ -342,6 +342,7 @@ namespace V03.ELDAREX.FR.B01.Common
         public static void AddFileFullControlPermissonForUsers(String filePath)
         {
             FileInfo fi = new FileInfo(filePath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             FileSecurity fileSecurity = fi.GetAccessControl();
             fileSecurity.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.FullControl, AccessControlType.Allow));
             fi.SetAccessControl(fileSecurity);
@@ -354,6 +355,7 @@ namespace V03.ELDAREX.FR.B01.Common
         public static void AddDirectoryFullControlPermissionForUsers(String directoryPath)
         {
             DirectoryInfo fi = new DirectoryInfo(directoryPath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             DirectorySecurity directorySecurity = fi.GetAccessControl();
             directorySecurity.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.FullControl, AccessControlType.Allow));
             fi.SetAccessControl(directorySecurity);

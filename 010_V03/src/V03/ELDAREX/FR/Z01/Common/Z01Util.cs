@@ -193,6 +193,7 @@ namespace V03.ELDAREX.FR.Z01.Common
         public static void AddFileFullControlPermissonForUsers(string filePath)
         {
             FileInfo fi = new FileInfo(filePath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             FileSecurity fsc = fi.GetAccessControl();
             fsc.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.FullControl, AccessControlType.Allow));
             fi.SetAccessControl(fsc);
@@ -205,6 +206,7 @@ namespace V03.ELDAREX.FR.Z01.Common
         public static void AddDirectoryFullControlPermissionForUsers(string directoryPath)
         {
             DirectoryInfo di = new DirectoryInfo(directoryPath);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono にはファイルの ACL がない
             DirectorySecurity dsc = di.GetAccessControl();
             dsc.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.FullControl, AccessControlType.Allow));
             di.SetAccessControl(dsc);
