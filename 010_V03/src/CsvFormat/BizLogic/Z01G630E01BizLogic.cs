@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using V03.ELDAREX.FR.Z01.Common;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V03.ELDAREX.FR.Common.Entity;
-using V03.ELDAREX.FR.Common.Dao;
 using V03.ELDAREX.FR.Z01.BizLogic.Dto;
 using V03.ELDAREX.FR.Z01.Dto;
 using V03.ELDAREX.FR.Common.Messages;
@@ -17,7 +15,6 @@ using Terasoluna.Logging;
 using Terasoluna.ExceptionHandling;
 using Terasoluna.BizLogic;
 using Terasoluna.Windows.Forms.MessageNotification;
-using VALNOLIX.ELDAREX.FR.Common.Exceptions;
 
 namespace CsvFormat.BizLogic
 {

@@ -42,8 +42,8 @@ namespace V03.ELDAREX.FR.Z01.ViewData
         [Terasoluna.Validation.Validators.CapAlphaNumericString(Ruleset = "RS03",Tag = "請求者利用者番号")]
         [Terasoluna.Validation.Validators.CapAlphaNumericString(Ruleset = "RS04",Tag = "請求者利用者番号")]
 
-        [V03.ELDAREX.FR.Common.Validation.PAssistStringLength(ValueLength = 9, Ruleset = "RS03", Tag = "請求者利用者番号")]
-        [V03.ELDAREX.FR.Common.Validation.PAssistStringLength(ValueLength = 9, Ruleset = "RS04", Tag = "請求者利用者番号")]
+        [V03.ELDAREX.FR.Common.Validation.PAssistStringLengthValidator(ValueLength = 9, Ruleset = "RS03", Tag = "請求者利用者番号")]
+        [V03.ELDAREX.FR.Common.Validation.PAssistStringLengthValidator(ValueLength = 9, Ruleset = "RS04", Tag = "請求者利用者番号")]
 
         public virtual string SeikyuShaBangou { set; get; }
 

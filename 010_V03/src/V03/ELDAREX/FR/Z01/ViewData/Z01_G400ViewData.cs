@@ -21,7 +21,7 @@ namespace V03.ELDAREX.FR.Z01.ViewData
 
         [Terasoluna.Validation.Validators.AlphaNumericString(Ruleset = "RS01", Tag = "ライセンスキー1")]
 
-        [V03.ELDAREX.FR.Common.Validation.PAssistStringLength(ValueLength = 4, Ruleset = "RS01", Tag = "ライセンスキー1")]
+        [V03.ELDAREX.FR.Common.Validation.PAssistStringLengthValidator(ValueLength = 4, Ruleset = "RS01", Tag = "ライセンスキー1")]
         public virtual string LicenseKey1 { set; get; }
         /// <summary>
         /// ライセンスキー2
@@ -32,7 +32,7 @@ namespace V03.ELDAREX.FR.Z01.ViewData
 
         [Terasoluna.Validation.Validators.AlphaNumericString(Ruleset = "RS01", Tag = "ライセンスキー2")]
 
-        [V03.ELDAREX.FR.Common.Validation.PAssistStringLength(ValueLength = 4, Ruleset = "RS01", Tag = "ライセンスキー2")]
+        [V03.ELDAREX.FR.Common.Validation.PAssistStringLengthValidator(ValueLength = 4, Ruleset = "RS01", Tag = "ライセンスキー2")]
         public virtual string LicenseKey2 { set; get; }
         /// <summary>
         /// ライセンスキー3
@@ -43,7 +43,7 @@ namespace V03.ELDAREX.FR.Z01.ViewData
 
         [Terasoluna.Validation.Validators.AlphaNumericString(Ruleset = "RS01", Tag = "ライセンスキー3")]
 
-        [V03.ELDAREX.FR.Common.Validation.PAssistStringLength(ValueLength = 4, Ruleset = "RS01", Tag = "ライセンスキー3")]
+        [V03.ELDAREX.FR.Common.Validation.PAssistStringLengthValidator(ValueLength = 4, Ruleset = "RS01", Tag = "ライセンスキー3")]
         public virtual string LicenseKey3 { set; get; }
         /// <summary>
         /// ライセンスキー4
@@ -54,7 +54,7 @@ namespace V03.ELDAREX.FR.Z01.ViewData
 
         [Terasoluna.Validation.Validators.AlphaNumericString(Ruleset = "RS01", Tag = "ライセンスキー4")]
 
-        [V03.ELDAREX.FR.Common.Validation.PAssistStringLength(ValueLength = 4, Ruleset = "RS01", Tag = "ライセンスキー4")]
+        [V03.ELDAREX.FR.Common.Validation.PAssistStringLengthValidator(ValueLength = 4, Ruleset = "RS01", Tag = "ライセンスキー4")]
         public virtual string LicenseKey4 { set; get; }
 
 

@@ -7,7 +7,6 @@ using Terasoluna.BizLogic;
 using Terasoluna.ExceptionHandling;
 using V03.ELDAREX.FR.Common.Messages;
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using V03.ELDAREX.FR.Common.Summary;
 
 using V03.ELDAREX.FR.ViewModel.Validation;
 using System.ComponentModel;
