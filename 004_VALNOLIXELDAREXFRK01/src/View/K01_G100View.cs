@@ -5,6 +5,7 @@ using Terasoluna.Windows.Forms.FormForward;
 using V03.ELDAREX.FR.Controls;
 using Terasoluna.Windows.Forms.MessageNotification;
 using VALNOLIX.ELDAREX.FR.Common.Messages;
+using InfoMessgaes = V03.ELDAREX.FR.Common.Messages.InfoMessgaes;
 using VALNOLIX.ELDAREX.FR.K01.ViewData;
 using VALNOLIX.ELDAREX.FR.K01.BizLogic;
 using VALNOLIX.ELDAREX.FR.Common;

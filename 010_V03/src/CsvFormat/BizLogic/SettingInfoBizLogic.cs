@@ -363,8 +363,8 @@ namespace CsvFormat.BizLogic
         /// <returns>true：アシスト外部CSV、出力形式、false：その以外</returns>
         public bool IsAssistFormat(string path)
         {
-            int yomikomiAssistFormatInt = path.IndexOf(appSettingsAdapter.Data.CSVYomikomiFormatDirName + "\\" + CommonCode.CSVFORMATSHOKITI_ASSIST);
-            int shutsuryokuAssistFormatInt = path.IndexOf(appSettingsAdapter.Data.CSVShutsuryokuFormatDirName + "\\" + CommonCode.CSVFORMATSHOKITI_ASSIST);
+            int yomikomiAssistFormatInt = path.IndexOf(appSettingsAdapter.Data.CSVYomikomiFormatDirName + System.IO.Path.DirectorySeparatorChar + CommonCode.CSVFORMATSHOKITI_ASSIST);
+            int shutsuryokuAssistFormatInt = path.IndexOf(appSettingsAdapter.Data.CSVShutsuryokuFormatDirName + System.IO.Path.DirectorySeparatorChar + CommonCode.CSVFORMATSHOKITI_ASSIST);
 
             if (yomikomiAssistFormatInt >= 0 || shutsuryokuAssistFormatInt >= 0)
             {

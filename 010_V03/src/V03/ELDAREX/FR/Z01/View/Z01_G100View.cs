@@ -36,11 +36,12 @@ namespace V03.ELDAREX.FR.Z01.View
             #region Not ReSharper
             InitializeComponent();
             #endregion
+            if (System.Type.GetType("Mono.Runtime") != null) { flowLayoutPanel2.Dock = flowLayoutPanel4.Dock = flowLayoutPanel5.Dock = DockStyle.None; } // Mono: AutoSize の GroupBox が Dock=Fill の子とともに伸び続ける
 
             this.ViewData = ValidatableViewDataManager.CreateViewData<Z01_G100ViewData>();
 
             //M15.130 データ、設定ファイルの読み込み
-            EventResult er = event_Z01G100E01.RunWorker();
+            EventProcessResult er = event_Z01G100E01.RunWorker();
             if (er.IsSuccess)
             {
                 _isStarted = true;
@@ -372,6 +373,7 @@ namespace V03.ELDAREX.FR.Z01.View
             string dirName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), Path.Combine(AppSettingsAdapter.GetInstance().Data.DirName, AppSettingsAdapter.GetInstance().Data.AllUsersManualFolderName_Ver3));
             if (Directory.Exists(dirName))
             {
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダを Process.Start で開けない（Win32Exception）
                 System.Diagnostics.Process.Start(dirName);
             }
             else
@@ -385,6 +387,7 @@ namespace V03.ELDAREX.FR.Z01.View
             string dirName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), Path.Combine(AppSettingsAdapter.GetInstance().Data.DirName, AppSettingsAdapter.GetInstance().Data.AllUsersSampleFolderName_Ver3));
             if (Directory.Exists(dirName))
             {
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダを Process.Start で開けない（Win32Exception）
                 System.Diagnostics.Process.Start(dirName);
             }
             else
@@ -408,11 +411,12 @@ namespace V03.ELDAREX.FR.Z01.View
                 {
                     this.Cursor = Cursors.WaitCursor;
 
-                    EventResult er = event_Z01G100E20.RunWorker();
+                    EventProcessResult er = event_Z01G100E20.RunWorker();
                     if (er.IsSuccess)
                     {
                         if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0070))
                         {
+                            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダを Process.Start で開けない（Win32Exception）
                             System.Diagnostics.Process.Start(SettingsAdapter.GetInstance().Data.FileShutsuryokuSaki);
                         }
                     }
@@ -446,7 +450,7 @@ namespace V03.ELDAREX.FR.Z01.View
 
                         this.ViewData.YomikomiSettingFilePath = openFileDialog_settingFile.FileName;
 
-                        EventResult er = event_Z01G100E19.RunWorker();
+                        EventProcessResult er = event_Z01G100E19.RunWorker();
                         if (er.IsSuccess)
                         {
                             MessageNotifier.ShowInformationMessage(InfoMessgaes.I0072);
