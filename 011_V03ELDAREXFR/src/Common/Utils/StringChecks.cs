@@ -837,7 +837,7 @@ namespace V03.ELDAREX.FR.Common.Utils
         /// 半角英数チェック
         /// </summary>
         /// <param name="value">検証対象文字列</param>
-        public static Boolean IsAlphaNumericString(string value)
+        public static Boolean IsAlphaNumericString(this string value)
         {
             return CaseCheckUtil.IsAlphaNumericString(value);
         }
@@ -855,7 +855,7 @@ namespace V03.ELDAREX.FR.Common.Utils
         /// 半角数チェック
         /// </summary>
         /// <param name="value">検証対象文字列</param>
-        public static Boolean IsNumericString(string value)
+        public static Boolean IsNumericString(this string value)
         {
             return CaseCheckUtil.IsNumericString(value);
         }

@@ -3,16 +3,13 @@ using Terasoluna.ComponentModel;
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using App.Transactions.Dto;
 using V03.ELDAREX.FR.B01.Common;
-using V03.ELDAREX.FR.Common.AbstractClass;
 using Terasoluna.ExceptionHandling;
 using Terasoluna.Resources;
-using VALNOLIX.ELDAREX.FR.Common.Constants;
 using Terasoluna.Logging;
 using Terasoluna.BizLogic;
 using V03.ELDAREX.FR.Common.Utils;
 using V03.ELDAREX.FR.Common.Messages;
 using Ionic.Zip;
-using FleCreatWrite;
 
 namespace App.Transactions.Dto
 {

@@ -4,7 +4,6 @@ using Terasoluna.ComponentModel;
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using App.Transactions.Dto;
 using V03.ELDAREX.FR.B01.Common;
-using V03.ELDAREX.FR.Common.AbstractClass;
 
 
 namespace App.Transactions.Dto

@@ -46,6 +46,15 @@ namespace V03.ELDAREX.FR.B01.Common
         /// </summary>
         public static readonly string EMPTY = string.Empty;
 
+        /// <summary>利用者番号の桁数</summary>
+        public static readonly int RIYOUSHA_BANGOU_COLUMN_LENGTH = 9;
+        /// <summary>金融機関コードの桁数</summary>
+        public static readonly int BANK_CODE_COLUMN_LENGTH = 4;
+        /// <summary>支店コードの桁数</summary>
+        public static readonly int SHITEN_CODE_COLUMN_LENGTH = 3;
+        /// <summary>口座番号の桁数</summary>
+        public static readonly int KOUZA_BANGOU_COLUMN_LENGTH = 7;
+
         /// <summary>
         /// 空白のコンボボックスを用意しておく
         /// </summary>

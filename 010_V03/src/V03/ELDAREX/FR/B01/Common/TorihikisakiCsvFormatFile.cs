@@ -9,8 +9,6 @@ using Terasoluna.ExceptionHandling;
 using Terasoluna.Logging;
 using Terasoluna.Resources;
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using VALNOLIX.ELDAREX.FR.Common.Constants;
-using VALNOLIX.ELDAREX.FR.Common.Exceptions;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using App.Transactions.Dto;
 using V03.ELDAREX.FR.Common.Messages;
