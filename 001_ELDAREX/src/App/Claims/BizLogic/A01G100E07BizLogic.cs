@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using ELDAREX.FR.A01.Common;
 using ELDAREX.FR.IkkatsuSeikyu.Dto;
-using ELDAREX.FR.Common.Log;
 using Terasoluna.BizLogic;
 using ELDAREX.FR.Common.Messages;
 using Terasoluna.ExceptionHandling;

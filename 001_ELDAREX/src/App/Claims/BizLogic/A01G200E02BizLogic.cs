@@ -1,13 +1,10 @@
 using System;
 using System.Data.SqlClient;
-using ELDAREX.FR.Common.BizLogic;
 using Terasoluna.BizLogic;
 using Terasoluna.ExceptionHandling;
-using ELDAREX.FR.Common.Database;
 using ELDAREX.FR.Common.Settings;
 using Terasoluna.BusinessLogging;
 using Terasoluna.Logging;
-using ELDAREX.FR.Common.Exceptions;
 using System.Collections.Generic;
 using ELDAREX.FR.Common.Messages;
 using ELDAREX.FR.IkkatsuSeikyu.Dto;
@@ -16,7 +13,6 @@ using System.Text;
 using ELDAREX.FR.A01.Common;
 using ELDAREX.FR.Common.Code;
 using System.Windows.Forms;
-using ELDAREX.FR.Common.Components;
 using ELDAREX.FR.SettingsLoad.Dto;
 
 namespace App.Claims.BizLogic

@@ -2,16 +2,10 @@
 
 using ELDAREX.FR.A01.Common;
 using ELDAREX.FR.IkkatsuSeikyu.Dto;
-using ELDAREX.FR.A01.DAC;
-using ELDAREX.FR.A01.DAC.Dto;
 using ELDAREX.FR.Common.Messages;
 using ELDAREX.FR.Common.Utils;
 using ELDAREX.FR.Common.Settings;
 using ELDAREX.FR.Common.Code;
-using ELDAREX.FR.Common.BizLogic;
-using ELDAREX.FR.Common.BizLogic.Dto;
-using ELDAREX.FR.Common.BizLogic.Refactoring;
-using ELDAREX.FR.Common.Messages.Resources;
 using ELDAREX.FR.Z99.Common;
 
 using System;
@@ -26,13 +20,10 @@ using Terasoluna.Logging;
 using Terasoluna.Dao.WhereClause;
 using Terasoluna.Dao.Ex;
 using System.IO;
-using ELDAREX.FR.Common.Exceptions;
-using ELDAREX.FR.Z01.BizLogic;
 using ELDAREX.FR.SettingsLoad.Dto;
 using App.Claims.BizLogic;
 using ELDAREX.FR.Common.Settings;
 
-using ELDAREX.FR.Common.Exceptions;
 #endregion
 
 namespace App.Claims.BizLogic

@@ -5,7 +5,6 @@ using System.Text;
 using ELDAREX.FR.Common.Code;
 using ELDAREX.FR.Common.Settings;
 using ELDAREX.FR.Common.Utils;
-using ELDAREX.FR.Common.Dao.Dto;
 using ELDAREX.FR.ViewModel.Validation;
 using Terasoluna.Logging;
 

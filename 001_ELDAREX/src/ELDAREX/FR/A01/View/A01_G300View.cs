@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Terasoluna.Windows.Forms;
+using Terasoluna.Windows.Forms.Controls;
 using Terasoluna.Windows.Forms.Events;
 using Terasoluna.Windows.Forms.FormForward;
 using Terasoluna.Windows.Forms.MessageNotification;

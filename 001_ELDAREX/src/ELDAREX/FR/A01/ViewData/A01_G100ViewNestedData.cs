@@ -4,7 +4,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Terasoluna.Validation.Attributes;
 using Terasoluna.Validation.Validators;
 using Terasoluna.Windows.ViewModel.Validation;
-using ELDAREX.FR.Common.Constants;
 using ELDAREX.FR.Common.Messages;
 using ELDAREX.FR.Common.Utils;
 using Microsoft.VisualBasic;

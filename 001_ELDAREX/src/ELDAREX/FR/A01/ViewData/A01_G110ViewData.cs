@@ -4,7 +4,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Terasoluna.Validation.Validators;
 using Terasoluna.ExceptionHandling.DataAnnotation;
 using Terasoluna.Windows.ViewModel.Validation;
-using ELDAREX.FR.Common.Constants;
 using ELDAREX.FR.Common.Validation;
 using System.Linq.Expressions;
 using ELDAREX.FR.Common.Messages;

@@ -9,7 +9,6 @@ namespace ELDAREX.FR.A01.ViewData
     using ELDAREX.FR.Common.Messages;
     using ELDAREX.FR.Common.Utils;
     using ELDAREX.FR.Common.Validation;
-    using ELDAREX.FR.Common.ValidationValidator;
 
     using Terasoluna.Validation.Validators;
 

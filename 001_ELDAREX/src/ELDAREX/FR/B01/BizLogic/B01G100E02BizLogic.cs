@@ -9,7 +9,6 @@ using ELDAREX.FR.Accounts.Dto;
 using ELDAREX.FR.B01.Common;
 using ELDAREX.FR.Common.Code;
 using ELDAREX.FR.Common.Messages;
-using ELDAREX.FR.Common.Other;
 
 namespace ELDAREX.FR.B01.BizLogic
 {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 using ELDAREX.FR.Accounts.Dto;
-using ELDAREX.FR.Common.Log;
 using Terasoluna.BizLogic;
 using Microsoft.VisualBasic.FileIO;
 using ELDAREX.FR.B01.Common;

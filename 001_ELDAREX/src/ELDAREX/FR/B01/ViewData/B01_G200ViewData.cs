@@ -6,7 +6,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Terasoluna.Windows.ViewModel.Validation;
 using ELDAREX.FR.Common.Validation;
 using ELDAREX.FR.Common.Messages;
-using ELDAREX.FR.Common.Constants;
 using Terasoluna.Validation.Attributes;
 using Microsoft.VisualBasic;
 using ELDAREX.FR.Common.Utils;

@@ -1,4 +1,3 @@
-using ELDAREX.FR.Common.BizLogic;
 
 namespace ELDAREX.FR.IkkatsuSeikyu.Dto
 {

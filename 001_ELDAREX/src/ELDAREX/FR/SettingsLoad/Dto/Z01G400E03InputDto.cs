@@ -1,6 +1,5 @@
 #region Imports
 
-using ELDAREX.FR.Common.BizLogic.Dto;
 
 #endregion
 

@@ -4,13 +4,10 @@ using ELDAREX.FR.SettingsLoad.Dto;
 using ELDAREX.FR.Common.Settings;
 using Terasoluna.Logging;
 using Terasoluna.BusinessLogging;
-using ELDAREX.FR.Common.BusinessLogging;
-using ELDAREX.FR.Common.Exceptions;
 using ELDAREX.FR.Common.Messages;
 using Terasoluna.BizLogic;
 using Terasoluna.ExceptionHandling;
 using System.Windows.Forms;
-using ELDAREX.FR.Common.Components;
 
 namespace ELDAREX.FR.SystemSettings.BizLogic
 {
