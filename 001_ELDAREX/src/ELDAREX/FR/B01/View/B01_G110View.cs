@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using Terasoluna.Windows.Forms.Events;
+using Terasoluna.Windows.Forms.FormForward;
+using Terasoluna.Windows.ViewModel.Validation;
+using ELDAREX.FR.Accounts.Dto;
+using ELDAREX.FR.B01.Common;
+using ELDAREX.FR.B01.ViewData;
+using ELDAREX.FR.Common.Settings;
+using ELDAREX.FR.Controls;
+using ELDAREX.FR.Controls.Utils;
+using ELDAREX.FR.Properties;
+
+namespace ELDAREX.FR.B01.View
+{
+    /// <summary>
+    /// 取引先選択画面
+    /// 取引先情報（取引先管理で登録したCSV）から1件を選択して呼出元に返します。
+    /// </summary>
+    [ScreenId("B01_G110View")]
+    public partial class B01_G110View : PAssistForm
+    {
+        /// <summary>
+        /// 画面情報
+        /// </summary>
+        public B01_G110ViewData ViewData { get; set; }
+
+        /// <summary>
+        /// 読み込んだ取引先情報
+        /// </summary>
+        private List<TorihikisakiJoho> torihikisakiList = new List<TorihikisakiJoho>();
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public B01_G110View()
+        {
+            // コンポーネント初期化
+            this.InitializeComponent();
+
+            // 画面情報を作成
+            this.ViewData = ValidatableViewDataManager.CreateViewData<B01_G110ViewData>();
+
+            // 選択系コントロールの右クリックメニュー削除
+            ControlUtils.ClearControlContextMenu(this);
+
+            // アイコン表示
+            this.Icon = Resources.PackageAssist;
+        }
+
+        /// <summary>
+        /// FormLoadイベント：取引先情報を読み込んで一覧に表示する
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void B01_G110View_Load(object sender, EventArgs e)
+        {
+            // 口座種別（検索条件）ドロップダウンリスト
+            this.searchKouzaShubetsu.SetComboItems(B01Util.COMBO_EMPTY, B01Util.COMBO_FUTSUU, B01Util.COMBO_TOUZA, B01Util.COMBO_BETSUDAN);
+
+            this.b01G110ViewDataBindingSource.DataSource = this.ViewData;
+
+            // 取引先情報ファイル
+            this.ViewData.FilePathText = Path.Combine(
+                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), AppSettingsAdapter.GetInstance().Data.DirName),
+                AppSettingsAdapter.GetInstance().Data.TorihikisakiCsvFileName);
+
+            if (File.Exists(this.ViewData.FilePathText))
+            {
+                EventProcessResult result = this.event_B01G110E01.RunWorker();
+                if (result.IsSuccess)
+                {
+                    this.torihikisakiList = ((TorihikisakiImportOutputDto)result.BizLogicResult).DataList;
+                }
+            }
+            this.ShowList();
+        }
+
+        /// <summary>
+        /// 検索ボタン押下時のイベント：検索条件に合う取引先を表示する
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void kensakuButton_Click(object sender, EventArgs e)
+        {
+            // 検索条件のチェック
+            if (this.event_B01G110E02.RunWorker().IsSuccess)
+            {
+                this.ShowList();
+            }
+        }
+
+        /// <summary>
+        /// 選択ボタン押下時のイベント：選択した取引先を返して閉じる
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void sentakuButton_Click(object sender, EventArgs e)
+        {
+            if (this.dataGridView1.CurrentRow == null)
+            {
+                return;
+            }
+            TorihikisakiJoho joho = (TorihikisakiJoho)this.dataGridView1.CurrentRow.DataBoundItem;
+            this.ViewData.RiyoushaBangou = joho.RiyoushaBangou;
+            this.ViewData.TorihikisakiMei = joho.TorihikisakiMei;
+            this.ViewData.BankCode = joho.BankCode;
+            this.ViewData.ShitenCode = joho.ShitenCode;
+            this.ViewData.KouzaShubetsu = joho.KouzaShubetsu;
+            this.ViewData.KouzaBangou = joho.KouzaBangou;
+
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        /// <summary>
+        /// 一覧の行ダブルクリック時のイベント：その行を選択する
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                this.sentakuButton_Click(sender, e);
+            }
+        }
+
+        /// <summary>
+        /// 戻るボタン押下時のイベント
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void modoruButton_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
+        }
+
+        /// <summary>
+        /// 検索条件に合う取引先を一覧に表示する
+        /// </summary>
+        private void ShowList()
+        {
+            this.dataGridView1.DataSource = this.torihikisakiList.FindAll(joho =>
+                Matches(joho.RiyoushaBangou, this.ViewData.SearchRiyoushaBangou)
+                && Matches(joho.TorihikisakiMei, this.ViewData.SearchTorihikisakiMei)
+                && Matches(joho.BankCode, this.ViewData.SearchBankCode)
+                && Matches(joho.ShitenCode, this.ViewData.SearchShitenCode)
+                && Matches(joho.KouzaShubetsu, this.ViewData.SearchKouzaShubetsu)
+                && Matches(joho.KouzaBangou, this.ViewData.SearchKouzaBangou));
+        }
+
+        /// <summary>
+        /// 値が検索条件（空の場合は条件なし）を含むか
+        /// </summary>
+        private static bool Matches(string value, string condition)
+        {
+            return string.IsNullOrEmpty(condition) || (value ?? string.Empty).Contains(condition);
+        }
+    }
+}
