@@ -337,6 +337,7 @@ namespace ELDAREX.FR.A01.View
                         if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0005))
                         {
                             // ファイル出力先を開く
+                            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono ではフォルダを開けない
                             Process.Start(this.ViewData.FileSyutsuryokuSaki);
                         }
                     }

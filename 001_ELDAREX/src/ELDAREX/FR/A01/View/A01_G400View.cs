@@ -273,6 +273,7 @@ namespace ELDAREX.FR.A01.View {
                         folderPath = string.Format("{0}{1}", folderPath, Path.DirectorySeparatorChar);
                     }
                     // フォルダを開く
+                    if (System.Type.GetType("Mono.Runtime") != null) return; // Mono ではフォルダを開けない
                     System.Diagnostics.Process.Start(folderPath);
                 }
             } finally {

@@ -310,6 +310,7 @@ namespace ELDAREX.FR.B01.View
             // フォルダーを開いてし出力確認
             if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0011))
             {
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono ではフォルダを開けない
                 System.Diagnostics.Process.Start(Path.GetDirectoryName(@outDir));
             }
         }

@@ -246,6 +246,7 @@ namespace ELDAREX.FR.B01.View {
 
             // 出力完了メッセージ表示
             if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0011)) {
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono ではフォルダを開けない
                 System.Diagnostics.Process.Start(Path.GetDirectoryName(strFileNameFull));
             }
         }
