@@ -85,6 +85,101 @@ namespace Tests.Eldarex
             }
         }
 
+        [Fact]
+        public void HasseiSaikenshaReadsFilesTakesOwnAccountAndCreatesBehindTheBankCheck()
+        {
+            var texts = F.Answer(true);
+            using (var view = new A01_G200View())
+            {
+                view.Show();
+                string file = fixture.WriteFile("saiken.txt", F.Header("12", "R00000003", "ｻｲｹﾝｼｬ", "0001", "002", "2", "1234567"),
+                    F.Data("D00000001", "0003", "004", "1", "7654321", 20000, "", ""), F.Data("D00000002", "0003", "004", "1", "7654322", 30000, "", ""),
+                    F.Trailer(2, 50000), F.End());
+                Read(view, file, "eventProcessWorker_A01G200E02", InfoMessgaes.I0006, InfoMessgaes.I0007);
+                Assert.Equal(InfoMessgaes.I0007, texts.Last());
+                Assert.Equal(new[] { "D00000001", "D00000002" }, view.ViewData.SaikenJohoList.Select(row => row.SaimushaRiyoshaNo));
+
+                Read(view, Path.Combine(fixture.Output, "none.csv"), "eventProcessWorker_A01G200E03", InfoMessgaes.I0008, InfoMessgaes.I0009);
+                Assert.Equal(WarnMessages.W0001, texts.Last());
+                string csv = WriteCsv(Path.Combine(fixture.Output, "saiken.csv"), "52," + DateTime.Today.ToString("yyyyMMdd") + ",R00000004,ｻｲｹﾝｼｬ,0001,002,1,1234567",
+                    "D00000003,債務者,0003,004,1,7654321,40000," + DateTime.Today.AddDays(40).ToString("yyyyMMdd") + ",1,REF");
+                Read(view, csv, "eventProcessWorker_A01G200E03", InfoMessgaes.I0008, InfoMessgaes.I0009);
+                Assert.Equal("R00000004", view.ViewData.SaikenshaRiyoshaNo);
+
+                SelectFirst(view, "formForwarder_B01_G210View", "saikenshaYobidashiButton");
+                Assert.Equal("0005", view.ViewData.SaikenshaBankCd);
+
+                texts.Clear();
+                F.Get<Button>(view, "ikkatsuSeikyuFileButton").PerformClick();
+                Assert.Contains(WarnMessages.W0003, texts[1]);
+
+                var input = new A01G200E07InputDto
+                {
+                    HasseiKirokuDate = view.ViewData.HasseiKirokuDate, SaikenshaRiyoshaNo = view.ViewData.SaikenshaRiyoshaNo,
+                    SaikenshaNameKana = view.ViewData.SaikenshaNameKana, SaikenshaBankCd = view.ViewData.SaikenshaBankCd,
+                    SaikenshaBranchCd = view.ViewData.SaikenshaBranchCd, SaikenshaKozaSbtCd = view.ViewData.SaikenshaKozaSbtCd,
+                    SaikenshaKozaNo = view.ViewData.SaikenshaKozaNo
+                };
+                foreach (var row in view.ViewData.SaikenJohoList)
+                {
+                    input.SaikenJohoList.Add(new SaikenJoho { SaimushaRiyoshaNo = row.SaimushaRiyoshaNo, SaimushaName = row.SaimushaName, SaimushaBankCd = row.SaimushaBankCd,
+                        SaimushaBranchCd = row.SaimushaBranchCd, SaimushaKozaSbtCd = row.SaimushaKozaSbtCd, SaimushaKozaNo = row.SaimushaKozaNo,
+                        SaikenKingaku = row.SaikenKingaku, ShiharaiKijitsu = row.ShiharaiKijitsu, JotoSeigenUmuFlag = row.JotoSeigenUmuFlag, IraininRefNo = row.IraininRefNo });
+                }
+                new A01G200E07BizLogic().DoWork(input);
+                AssertCreated("発生記録（債権者）請求", "112", 3, "R00000004", "D00000003");
+                view.Close();
+            }
+        }
+
+        [Fact]
+        public void JotoReadsFilesTakesBothPartiesAndCreatesBehindTheBankCheck()
+        {
+            var texts = F.Answer(true);
+            using (var view = new A01_G300View())
+            {
+                view.Show();
+                string file = fixture.WriteFile("joto.txt", F.Header("20", "R00000005", "ｼﾞﾖｳﾄﾆﾝ", "0001", "002", "1", "1234567"),
+                    F.Data("J00000001", "0003", "004", "1", "7654321", 10000, "K0000000000000000001", ""), F.Trailer(1, 10000), F.End());
+                view.ViewData.TmpFileName = file;
+                Assert.True(F.Get<EventProcessWorker>(view, "eventProcessWorker_A01G300E02").RunWorker().IsSuccess);
+                Assert.Equal("J00000001", view.ViewData.JotoRiyoshaNo);
+                Assert.Equal("K0000000000000000001", view.ViewData.SaikenJohoList.Single().KirokuNo);
+
+                view.ViewData.TmpFileName = WriteCsv(Path.Combine(fixture.Output, "joto.csv"),
+                    "60," + DateTime.Today.ToString("yyyyMMdd") + ",R00000006,ｼﾞﾖｳﾄﾆﾝ,0001,002,1,1234567,J00000002,譲渡先,0003,004,1,7654321,1",
+                    "K0000000000000000002,1,20000,REF");
+                Assert.True(F.Get<EventProcessWorker>(view, "eventProcessWorker_A01G300E03").RunWorker().IsSuccess);
+                Assert.Equal("R00000006", view.ViewData.SaikenshaRiyoshaNo);
+
+                SelectFirst(view, "formForwarder_B01_G210View", "saikensyaYobidashiButton");
+                Assert.Equal("0005", view.ViewData.SaikenshaGinkoCode);
+                SelectFirst(view, "formForwarder_B01_G110View", "jotosakiYobidaiButton");
+                Assert.Equal("T00000001", view.ViewData.JotoRiyoshaNo);
+                Assert.Equal("取引先一", view.ViewData.JotosakiMei);
+
+                texts.Clear();
+                F.Get<Button>(view, "ikkatsuSeikyuFileButton").PerformClick();
+                Assert.Contains(WarnMessages.W0003, texts[1]);
+
+                var input = new A01G300E07InputDto
+                {
+                    JotoKirokuDate = view.ViewData.JotoKirokuDate, SaikenshaRiyoshaNo = view.ViewData.SaikenshaRiyoshaNo, SaikenshaMeiKana = view.ViewData.SaikenshaMeiKana,
+                    SaikenshaGinkoCode = view.ViewData.SaikenshaGinkoCode, SaikenshaShitenCode = view.ViewData.SaikenshaShitenCode, SaikenshaShubetsu = view.ViewData.SaikenshaShubetsu,
+                    SaikenshaKozaBango = view.ViewData.SaikenshaKozaBango, JotoRiyoshaNo = view.ViewData.JotoRiyoshaNo, JotosakiMei = view.ViewData.JotosakiMei,
+                    JotoGinkoCode = view.ViewData.JotoGinkoCode, JotoShitenCode = view.ViewData.JotoShitenCode, JotoShubetsu = view.ViewData.JotoShubetsu,
+                    JotoKozaBango = view.ViewData.JotoKozaBango, HoshoZuihanUmu = view.ViewData.HoshoZuihanUmu
+                };
+                foreach (var row in view.ViewData.SaikenJohoList)
+                {
+                    input.SaikenJohoList.Add(new SaikenJoho { KirokuNo = row.KirokuNo, JotoKubun = row.JotoKubun, JotoKingaku = row.JotoKingaku, IraininRefNo = row.IraininRefNo });
+                }
+                new A01G300E07BizLogic().DoWork(input);
+                AssertCreated("譲渡記録請求", "1", 3, "T00000001", "K0000000000000000002");
+                view.Close();
+            }
+        }
+
         /// <summary>Reads a file the way the screen does after its file dialog (the confirmation, size check and worker).</summary>
         private static void Read(Form view, string file, string worker, string confirm, string done)
         {
