@@ -46,6 +46,8 @@ namespace Tests.Eldarex
                 Assert.Equal(InfoMessgaes.I0007, texts.Last());
                 Assert.Equal("R00000001", view.ViewData.SaimushaRiyoshaNo);
                 Assert.Equal("1,000,000", view.ViewData.SaikenJohoList.Single().SaikenKingaku);
+                Assert.Equal("R00000001", F.Get<TextBox>(view, "saimushaRiyoshaNo").Text);     // shown on the screen too
+                Assert.Equal("1,000,000", F.Get<DataGridView>(view, "dataGridView1")[7, 0].FormattedValue);
 
                 // a data record of another kind is refused with its position
                 string bad = fixture.WriteFile("bad.txt", F.Header("11", "R00000001", "", "0001", "002", "1", "1234567"), "3" + new string(' ', 249), F.Trailer(1, 0), F.End());

@@ -77,6 +77,7 @@ namespace Tests.Eldarex
                 view.ViewData.FilePathText = import;
                 Assert.True(F.Get<EventProcessWorker>(view, "b01_G100_E02EventProcessWorker").RunWorker().IsSuccess);
                 Assert.Equal(2, view.ViewData.DataList.Count);
+                Assert.Equal("T00000003", F.Get<DataGridView>(view, "dataGridView1")[0, 1].FormattedValue);
 
                 F.Get<Button>(view, "koushinButton").PerformClick();
                 Assert.Equal(InfoMessgaes.I0012, texts.Last());

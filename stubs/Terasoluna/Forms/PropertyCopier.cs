@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using Terasoluna.DataCopy;
+using Terasoluna.Windows.ViewModel;
 using Terasoluna.Windows.ViewModel.Validation;
 
 namespace Terasoluna.Windows.Forms
@@ -65,17 +66,26 @@ namespace Terasoluna.Windows.Forms
             if (pairs == null)
             {
                 CopySameNamed(source, destination, 0);
-                return;
             }
-            foreach (KeyValuePair<string, string> pair in pairs)
+            else
             {
-                PropertyInfo sourceProperty = FindProperty(source.GetType(), pair.Key);
-                PropertyInfo destinationProperty = FindProperty(destination.GetType(), pair.Value);
-                if (sourceProperty == null || !sourceProperty.CanRead || destinationProperty == null)
+                foreach (KeyValuePair<string, string> pair in pairs)
                 {
-                    continue;
+                    PropertyInfo sourceProperty = FindProperty(source.GetType(), pair.Key);
+                    PropertyInfo destinationProperty = FindProperty(destination.GetType(), pair.Value);
+                    if (sourceProperty == null || !sourceProperty.CanRead || destinationProperty == null)
+                    {
+                        continue;
+                    }
+                    CopyValue(destination, destinationProperty, sourceProperty.GetValue(source, null), 0);
                 }
-                CopyValue(destination, destinationProperty, sourceProperty.GetValue(source, null), 0);
+            }
+
+            // No proxy tells data binding about the properties set above: controls bound to a ViewData read it again.
+            ViewDataBase viewData = destination as ViewDataBase;
+            if (viewData != null)
+            {
+                viewData.RaisePropertyChanged(string.Empty);
             }
         }
 

@@ -106,6 +106,7 @@ namespace ELDAREX.FR.B01.View
 
             // 画面項目とビューデータをデータバインドする
             this.b01_G100ViewDataBindingSource.DataSource = this.ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataListBindingSource.DataMember = string.Empty; this.dataListBindingSource.DataSource = this.ViewData.DataList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.dataListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
 
             // 画面表示時に取引先情報を1件表示させる
             this.ViewData.DataList.AddNew();

@@ -76,6 +76,7 @@ namespace ELDAREX.FR.B01.View {
 
             // ビューデータをバインドする
             this.b01G200ViewDataBindingSource.DataSource = this.ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataListBindingSource.DataMember = string.Empty; this.dataListBindingSource.DataSource = this.ViewData.DataList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.dataListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
             this.ViewData.DataList.AddNew();
 
             // ファイル読込

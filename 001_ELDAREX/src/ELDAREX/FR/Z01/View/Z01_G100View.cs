@@ -39,6 +39,7 @@ namespace ELDAREX.FR.Z01.View
         public Z01_G100View()
         {
             InitializeComponent();
+            if (System.Type.GetType("Mono.Runtime") != null) { flowLayoutPanel1.Dock = flowLayoutPanel2.Dock = DockStyle.None; } // Mono: AutoSize の GroupBox が Dock=Fill の子とともに伸び続ける
 
             // 本クラスで利用する画面データの作成
             ViewData = ValidatableViewDataManager.CreateViewData<Z01_G100ViewData>();
