@@ -164,7 +164,7 @@ namespace ELDAREX.FR.Z01.View
         {
             if (e.CloseState == FormState.Closing)
             {
-                this.ShowInTaskbar = true;
+                if (System.Type.GetType("Mono.Runtime") == null) this.ShowInTaskbar = true; // Mono: 切り替えるとウィンドウを作り直し、古いウィンドウがクリックを受ける
                 this.Enabled = true;
 
                 Show();
@@ -183,7 +183,7 @@ namespace ELDAREX.FR.Z01.View
 
         private void ForwardForm_Load(object sender, EventArgs e)
         {
-            ShowInTaskbar = false;            
+            if (System.Type.GetType("Mono.Runtime") == null) ShowInTaskbar = false; // Mono: 同上
             Hide();
         }
         /// <summary>
