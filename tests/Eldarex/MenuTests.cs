@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using ELDAREX.FR.Common.Messages;
 using ELDAREX.FR.Common.Settings;
 using ELDAREX.FR.Z01.View;
+using ELDAREX.FR.ViewModel.Validation;
+using Terasoluna.Windows.ViewModel.Validation;
 using Xunit;
 
 namespace Tests.Eldarex
@@ -14,6 +16,20 @@ namespace Tests.Eldarex
     [Collection("Eldarex")]
     public class MenuTests
     {
+        /// <summary>
+        /// The program builds ViewData with ELDAREX.FR's builder (TerasolunaFramework.config), which takes string and
+        /// nested properties only: every ELDAREX ViewData must be buildable by it.
+        /// </summary>
+        [Fact]
+        public void EveryViewDataIsBuiltByTheProgramsBuilder()
+        {
+            IValidatableViewDataBuilder builder = new PAssistValidatableViewDataWithNestedBuilder();
+            foreach (Type type in typeof(Z01_G100View).Assembly.GetTypes().Where(t => typeof(ValidatableRootViewData).IsAssignableFrom(t)))
+            {
+                Assert.IsType(type, builder.CreateViewData(type));
+            }
+        }
+
         [Fact]
         public void MenuOpensItsScreensAndAsksBeforeClosing()
         {

@@ -33,7 +33,7 @@ namespace Tests.Eldarex
                 view.Show();
                 Assert.Equal(fixture.Output, view.ViewData.FileShutsuryokuSaki);
                 view.ViewData.SeikyuShaBangou = "S12345678";
-                view.ViewData.KouzaShubetsuKubun = true;
+                view.ViewData.KouzaShubetsuKubun = bool.TrueString;
                 F.Get<Button>(view, "hozonButton").PerformClick();
                 Assert.Equal(new[] { InfoMessgaes.I0015 }, texts);
                 Assert.True(view.IsDisposed || !view.Visible);
@@ -43,7 +43,8 @@ namespace Tests.Eldarex
             {
                 again.Show();
                 Assert.Equal("S12345678", again.ViewData.SeikyuShaBangou);
-                Assert.True(again.ViewData.KouzaShubetsuKubun);
+                Assert.Equal(bool.TrueString, again.ViewData.KouzaShubetsuKubun);
+                Assert.True(F.Get<CheckBox>(again, "kouzaShubetsuKubun").Checked);
                 again.Close();
             }
             SettingsAdapter.GetInstance().Data.SeikyuShaBangou = string.Empty;

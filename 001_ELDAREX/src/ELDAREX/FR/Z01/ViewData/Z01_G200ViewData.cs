@@ -29,16 +29,16 @@ namespace ELDAREX.FR.Z01.ViewData
         /// <summary>
         /// 口座種別区分（別段預金を表示する）を取得・設定します。
         /// </summary>
-        public virtual bool KouzaShubetsuKubun { get; set; }
+        public virtual string KouzaShubetsuKubun { get; set; }
 
         /// <summary>
         /// 発生記録（債権者）請求ボタン表示可否を取得・設定します。
         /// </summary>
-        public virtual bool HasseiKirokuSaikenHyouji { get; set; }
+        public virtual string HasseiKirokuSaikenHyouji { get; set; }
 
         /// <summary>
         /// 保証随伴有無選択可否を取得・設定します。
         /// </summary>
-        public virtual bool HoshouZuihanUmuSentaku { get; set; }
+        public virtual string HoshouZuihanUmuSentaku { get; set; }
     }
 }
