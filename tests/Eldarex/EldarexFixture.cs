@@ -5,6 +5,11 @@ using System.Reflection;
 using System.Text;
 using ELDAREX.FR.Common.Settings;
 using ELDAREX.FR.SystemSettings.BizLogic;
+using ELDAREX.FR.ViewModel.Validation;
+using ELDAREX.FR.ViewModel.Validation.DataCopy;
+using ELDAREX.FR.ViewModel.Validation.Events;
+using Microsoft.Practices.Unity;
+using Terasoluna.Unity;
 using Terasoluna.Windows.Forms.MessageNotification;
 using Xunit;
 
@@ -31,6 +36,13 @@ namespace Tests.Eldarex
             app.KoumokuNumberMasterFileSaveFolder = "Eldarex/" + app.KoumokuNumberMasterFileSaveFolder;
             app.MessageMasterFileSaveFolder = "Eldarex/" + app.MessageMasterFileSaveFolder;
             Cleanup();
+
+            // the framework container as ELDAREX's TerasolunaFramework.config sets it up (other tests may have swapped it)
+            IUnityContainer container = UnityManager.GetFrameworkContainer();
+            container.RemoveAllExtensions();
+            container.AddNewExtension<PAssistValidatableDataCopyExtension>();
+            container.AddNewExtension<PAssistValidatableViewDataExtension>();
+            container.AddNewExtension<PAssistEventProcessExtension>();
 
             // the program's start-up: creates settings.ini and master.ini from application.ini
             Assert.True(new Z01G100E01BizLogic().Execute().IsSettingsLoadSuccess);
