@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.VisualBasic.FileIO.TextFieldParser (Microsoft.VisualBasic runtime, absent from Debian's Mono).
 // Written from how this project's code calls it: new TextFieldParser(path, encoding), TextFieldType,
-// SetDelimiters, HasFieldsEnclosedInQuotes, TrimWhiteSpace, EndOfData, ReadFields, ReadLine, Dispose.
+// SetDelimiters, Delimiters, HasFieldsEnclosedInQuotes, TrimWhiteSpace, EndOfData, ReadFields, ReadLine, Dispose.
 // Delimited records may quote fields ("" inside quotes stands for one quote; delimiters and line breaks
 // inside quotes belong to the field); a bad quote throws MalformedLineException. Blank lines are skipped
 // by ReadFields and EndOfData; ReadLine returns the next physical line as it is.
@@ -119,6 +119,13 @@ namespace Microsoft.VisualBasic.FileIO
             {
                 this.delimiters = null;
             }
+        }
+
+        /// <summary>The strings that separate fields of a delimited record (as SetDelimiters).</summary>
+        public string[] Delimiters
+        {
+            get { return delimiters; }
+            set { SetDelimiters(value); }
         }
 
         /// <summary>Returns the next line unparsed, or null at the end of the file.</summary>

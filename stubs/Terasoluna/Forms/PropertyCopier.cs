@@ -12,7 +12,8 @@ using Terasoluna.Windows.ViewModel.Validation;
 namespace Terasoluna.Windows.Forms
 {
     /// <summary>
-    /// Copies property values by name, or per the (source, destination) pairs of a mapping.
+    /// Copies property values by name, or per the (source, destination) pairs of a mapping (a key may be a
+    /// property path such as "SaikenJoho.LineNo").
     /// Values of the same type are assigned; strings, numbers, booleans and enums are converted into each
     /// other; lists are refilled element by element and other objects are filled property by property
     /// when the types differ.
@@ -69,14 +70,31 @@ namespace Terasoluna.Windows.Forms
             }
             foreach (KeyValuePair<string, string> pair in pairs)
             {
-                PropertyInfo sourceProperty = FindProperty(source.GetType(), pair.Key);
-                PropertyInfo destinationProperty = FindProperty(destination.GetType(), pair.Value);
+                object sourceHolder = source;
+                object destinationHolder = destination;
+                PropertyInfo sourceProperty = FindPath(ref sourceHolder, pair.Key);
+                PropertyInfo destinationProperty = FindPath(ref destinationHolder, pair.Value);
                 if (sourceProperty == null || !sourceProperty.CanRead || destinationProperty == null)
                 {
                     continue;
                 }
-                CopyValue(destination, destinationProperty, sourceProperty.GetValue(source, null), 0);
+                CopyValue(destinationHolder, destinationProperty, sourceProperty.GetValue(sourceHolder, null), 0);
             }
+        }
+
+        /// <summary>
+        /// A mapping key that is a property path ("SaikenJoho.LineNo"): the last property, and in
+        /// <paramref name="holder"/> the object holding it (null when a step on the way is null).
+        /// </summary>
+        private static PropertyInfo FindPath(ref object holder, string path)
+        {
+            string[] names = (path ?? string.Empty).Split('.');
+            for (int i = 0; i < names.Length - 1 && holder != null; i++)
+            {
+                PropertyInfo step = FindProperty(holder.GetType(), names[i]);
+                holder = step == null || !step.CanRead ? null : step.GetValue(holder, null);
+            }
+            return holder == null ? null : FindProperty(holder.GetType(), names[names.Length - 1]);
         }
 
         private static void CopySameNamed(object source, object destination, int depth)

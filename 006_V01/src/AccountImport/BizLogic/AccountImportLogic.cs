@@ -4,10 +4,10 @@ using Terasoluna.BizLogic;
 using Terasoluna.ExceptionHandling;
 using V01.ELDAREX.FR.B01.Dto;
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.B01.Common;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Utils;
 using System.Text;
 
 namespace AccountImport.BizLogic

@@ -4,14 +4,13 @@ using System.Text;
 using Terasoluna.BizLogic;
 using Terasoluna.ExceptionHandling;
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using VALNOLIX.ELDAREX.FR.Common.Logs;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 
 using V01.ELDAREX.FR.B01.Common;
 using System.Xml.Schema;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.B01.Dto;
-using V01.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Utils;
 using Microsoft.VisualBasic.FileIO;
 
 namespace AccountImport.BizLogic

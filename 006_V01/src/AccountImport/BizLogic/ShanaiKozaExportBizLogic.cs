@@ -11,8 +11,8 @@ using VALNOLIX.ELDAREX.FR.Common.Settings;
 
 using V01.ELDAREX.FR.B01.Common;
 using V01.ELDAREX.FR.B01.Dto;
-using V01.ELDAREX.FR.Common.Messages;
-using V01.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Utils;
 
 
 namespace AccountImport.BizLogic

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using Terasoluna.BizLogic;
 using VALNOLIX.ELDAREX.FR.Common;
-using VALNOLIX.ELDAREX.FR.Common.Exceptions;
-using VALNOLIX.ELDAREX.FR.Common.Permissions;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using VALNOLIX.ELDAREX.FR.Common.Util;
 using VALNOLIX.ELDAREX.FR.Common.Code;
@@ -12,8 +10,8 @@ using Terasoluna.ExceptionHandling;
 using VALNOLIX.ELDAREX.FR.Common.Dto;
 using V01.ELDAREX.FR.B01.Common;
 using V01.ELDAREX.FR.B01.Dto;
-using V01.ELDAREX.FR.Common.Messages;
-using V01.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Utils;
 using Microsoft.VisualBasic.FileIO;
 
 namespace AccountImport.BizLogic
@@ -129,7 +127,7 @@ namespace AccountImport.BizLogic
                         new ErrorInfo("W0029", null, WarnMessages.W0029));
                 }
                 // 利用者名（カナ）：電文半角文字30文字
-                if (!(V01.ELDAREX.FR.Common.Utils.StringChecks.IsDensaiHankakuString(fields[1]) && B01Util.CheckMaxLength(fields[1], 30)))
+                if (!(V03.ELDAREX.FR.Common.Utils.StringChecks.IsDensaiHankakuString(fields[1]) && B01Util.CheckMaxLength(fields[1], 30)))
                 {
                     throw new BizLogicException("BizLogicFailure",
                         new ErrorInfo("W0029", null, WarnMessages.W0029));

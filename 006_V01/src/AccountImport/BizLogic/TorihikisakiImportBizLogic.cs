@@ -3,20 +3,15 @@ using System.Collections.Generic;
 using System.Text;
 using Terasoluna.BizLogic;
 using VALNOLIX.ELDAREX.FR.Common;
-using VALNOLIX.ELDAREX.FR.Common.Exceptions;
-using VALNOLIX.ELDAREX.FR.Common.Permissions;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using VALNOLIX.ELDAREX.FR.Common.Sql;
 using VALNOLIX.ELDAREX.FR.Common.Util;
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using Terasoluna.ExceptionHandling;
 using VALNOLIX.ELDAREX.FR.Common.Dto;
 using V01.ELDAREX.FR.B01.Common;
 using V01.ELDAREX.FR.B01.Dto;
-using V01.ELDAREX.FR.Common.Messages;
-using V01.ELDAREX.FR.Common.Utils;
-using VALNOLIX.ELDAREX.FR.Common.Validate;
-using V01.ELDAREX.FR.B01.Sql;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Utils;
 using Microsoft.VisualBasic.FileIO;
 
 namespace AccountImport.BizLogic

@@ -5,7 +5,7 @@ using Terasoluna.Logging;
 using Terasoluna.SelectableValues;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Z01.Dto;
+using V03.ELDAREX.FR.Z01.Dto;
 using V01.ELDAREX.FR.Z99.Common;
 
 namespace App.Setup.BizLogic

@@ -7,10 +7,10 @@ using Terasoluna.BizLogic;
 using Terasoluna.ExceptionHandling;
 using Terasoluna.Logging;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Common.Utils;
-using V01.ELDAREX.FR.Z01.Dto;
+using V03.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Z01.Dto;
 using V01.ELDAREX.FR.Z99.Common;
 
 namespace App.Setup.BizLogic
@@ -47,7 +47,7 @@ namespace App.Setup.BizLogic
         /// 保存ボタン押下時の処理を行います。ライセンスキーを検証して登録します。
         /// </summary>
         /// <param name="input">ライセンス登録の入力情報</param>
-        public void Execute(LicenseInputDto input)
+        public void Execute(Z01G400E03InputDto input)
         {
 
             if (input.LicenseKey1.Length != 4 | input.LicenseKey2.Length != 4 |

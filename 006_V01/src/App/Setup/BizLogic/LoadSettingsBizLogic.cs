@@ -3,7 +3,7 @@ using Terasoluna.BizLogic;
 using Terasoluna.ExceptionHandling;
 using Terasoluna.Logging;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Z01.Dto;
+using V03.ELDAREX.FR.Z01.Dto;
 
 namespace App.Setup.BizLogic
 {
@@ -23,9 +23,9 @@ namespace App.Setup.BizLogic
         /// 初期表示時の処理を行います。
         /// </summary>
         /// <returns>システム設定読込の出力情報</returns>
-        public LoadSettingsOutputDto Execute()
+        public Z01G200E01OutputDto Execute()
         {
-            LoadSettingsOutputDto output = new LoadSettingsOutputDto();
+            Z01G200E01OutputDto output = new Z01G200E01OutputDto();
 
             //マスタ情報以外の設定値取得
             SettingsAdapter settingsAdapter = SettingsAdapter.GetInstance();

@@ -4,9 +4,9 @@ using Terasoluna.BizLogic;
 using Terasoluna.ExceptionHandling;
 using Terasoluna.Logging;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Common.Messages;
-using V01.ELDAREX.FR.Common.Utils;
-using V01.ELDAREX.FR.Z01.Dto;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Z01.Dto;
 
 namespace App.Setup.BizLogic
 {
@@ -26,9 +26,9 @@ namespace App.Setup.BizLogic
         /// </summary>
         /// <param name="input">システム設定入力の入力情報</param>
         /// <returns>システム設定入力の出力情報</returns>
-        public SaveSettingsOutputDto Execute(SaveSettingsInputDto input)
+        public Z01G200E03OutputDto Execute(Z01G200E03InputDto input)
         {
-            SaveSettingsOutputDto output = new SaveSettingsOutputDto();
+            Z01G200E03OutputDto output = new Z01G200E03OutputDto();
             try
             {
                 SettingsAdapter settingsAdapter = SettingsAdapter.GetInstance();

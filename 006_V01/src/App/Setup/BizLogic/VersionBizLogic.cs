@@ -1,6 +1,6 @@
 using Terasoluna.Logging;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Z01.Dto;
+using V03.ELDAREX.FR.Z01.Dto;
 
 namespace App.Setup.BizLogic
 {
@@ -20,9 +20,9 @@ namespace App.Setup.BizLogic
         /// 初期表示時の処理を行います。
         /// </summary>
         /// <returns>バージョン情報取得の出力情報</returns>
-        public VersionOutputDto Execute()
+        public VersionInfoOutputDto Execute()
         {
-            VersionOutputDto output = new VersionOutputDto();
+            VersionInfoOutputDto output = new VersionInfoOutputDto();
 
             //設定情報からバージョン情報の取得
             output.Version = AppSettingsAdapter.GetInstance().Data.Version;

@@ -7,7 +7,7 @@ using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.A01.Common;
 using V01.ELDAREX.FR.Saiken.Dto;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 
 namespace ClaimFile.Import.BizLogic
 {

@@ -8,8 +8,8 @@ using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.A01.Common;
 using V01.ELDAREX.FR.Saiken.Dto;
-using V01.ELDAREX.FR.Common.Messages;
-using V01.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Utils;
 using V01.ELDAREX.FR.Z99.Common;
 
 namespace ClaimFile.Import.BizLogic

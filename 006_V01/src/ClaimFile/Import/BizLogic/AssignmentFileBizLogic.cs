@@ -6,8 +6,8 @@ using Terasoluna.Logging;
 using Terasoluna.ExceptionHandling;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using V01.ELDAREX.FR.Common.Utils;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.A01.Common;
 using V01.ELDAREX.FR.Saiken.Dto;
 

@@ -6,10 +6,10 @@ namespace ClaimFile.Import.BizLogic
     using Terasoluna.ExceptionHandling;
     using VALNOLIX.ELDAREX.FR.Common.Code;
     using VALNOLIX.ELDAREX.FR.Common.Settings;
-    using V01.ELDAREX.FR.Common.Utils;
+    using V03.ELDAREX.FR.Common.Utils;
     using V01.ELDAREX.FR.A01.Common;
     using V01.ELDAREX.FR.Saiken.Dto;
-    using V01.ELDAREX.FR.Common.Messages;
+    using V03.ELDAREX.FR.Common.Messages;
 
     /// <summary>
     /// DebtorClaimImportBizLogic

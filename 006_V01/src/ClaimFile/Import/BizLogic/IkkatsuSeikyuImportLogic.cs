@@ -11,7 +11,7 @@ using Terasoluna.Logging;
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.A01.Common;
 using V01.ELDAREX.FR.Saiken.Dto;
 

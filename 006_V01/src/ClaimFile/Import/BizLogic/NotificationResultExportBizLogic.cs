@@ -13,7 +13,7 @@ using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.Saiken.Dto;
 using V01.ELDAREX.FR.A01.PrintData;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.Z99.Common;
 
 namespace ClaimFile.Import.BizLogic

@@ -8,7 +8,7 @@ using V01.ELDAREX.FR.Saiken.Dto;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.A01.Common;
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using System.IO;
 
 namespace ClaimFile.Import.BizLogic

@@ -1,7 +1,7 @@
 using System;
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Utils;
 
 namespace V01.ELDAREX.FR.A01.Common
 {

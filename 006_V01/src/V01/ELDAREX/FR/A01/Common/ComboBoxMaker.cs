@@ -1,5 +1,5 @@
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using V01.ELDAREX.FR.Controls;
+using ELDAREX.FR.Controls;
 
 namespace V01.ELDAREX.FR.A01.Common
 {

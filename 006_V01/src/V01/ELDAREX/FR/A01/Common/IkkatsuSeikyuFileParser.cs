@@ -1,5 +1,5 @@
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 
 namespace V01.ELDAREX.FR.A01.Common
 {

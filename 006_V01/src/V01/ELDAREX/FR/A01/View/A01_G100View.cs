@@ -7,12 +7,13 @@ using System.Windows.Forms;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.A01.ViewData;
 using V01.ELDAREX.FR.Controls;
+using PAssistDataGridViewSelStateManager = V03.ELDAREX.FR.Controls.PAssistDataGridViewSelStateManager;
 using V01.ELDAREX.FR.Controls.Utils;
 using V01.ELDAREX.FR.Properties;
 using Terasoluna.Windows.Forms.FormForward;
 using Terasoluna.Windows.Forms.MessageNotification;
 using Terasoluna.Windows.ViewModel.Validation;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.A01.Common;
 
 namespace V01.ELDAREX.FR.A01.View

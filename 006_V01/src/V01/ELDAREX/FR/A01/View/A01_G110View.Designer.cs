@@ -32,11 +32,11 @@ namespace V01.ELDAREX.FR.A01.View
         private System.Windows.Forms.TextBox saikenshaNameTextBox;
         private System.Windows.Forms.TextBox riyoshaNoTextBox;
         private System.Windows.Forms.TextBox kozaNoTextBox;
-        private V01.ELDAREX.FR.Controls.PAssistComboBox kozaSbtCdComboBox;
+        private global::ELDAREX.FR.Controls.PAssistComboBox kozaSbtCdComboBox;
         private System.Windows.Forms.TextBox branchCdTextBox;
         private System.Windows.Forms.TextBox iraininRefNoTextBox;
-        private V01.ELDAREX.FR.Controls.PAssistDecimalBox saikenKingakuTextBox;
-        private V01.ELDAREX.FR.Controls.PAssistComboBox jotoSeigenUmuComboBox;
+        private V03.ELDAREX.FR.Controls.PAssistDecimalBox saikenKingakuTextBox;
+        private global::ELDAREX.FR.Controls.PAssistComboBox jotoSeigenUmuComboBox;
         private System.Windows.Forms.Button BackButton;
         private System.Windows.Forms.Button ExecutionButton;
         private System.Windows.Forms.DateTimePicker shiharaiKijitsuDateTimePicker;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using V01.ELDAREX.FR.A01.ViewData;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.Controls;
 using V01.ELDAREX.FR.Controls.Utils;
 using V01.ELDAREX.FR.Properties;

@@ -9,6 +9,8 @@ using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.A01.Common;
 using V01.ELDAREX.FR.A01.ViewData;
 using V01.ELDAREX.FR.Controls;
+using PAssistComboBox = ELDAREX.FR.Controls.PAssistComboBox;
+using PAssistDecimalBox = V03.ELDAREX.FR.Controls.PAssistDecimalBox;
 using V01.ELDAREX.FR.Controls.Utils;
 using V01.ELDAREX.FR.Properties;
 

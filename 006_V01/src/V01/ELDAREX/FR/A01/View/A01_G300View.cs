@@ -11,8 +11,13 @@ using Terasoluna.Windows.ViewModel.Validation;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.A01.Common;
 using V01.ELDAREX.FR.A01.ViewData;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.Controls;
+using V03.ELDAREX.FR.Controls;
+using PAssistForm = V01.ELDAREX.FR.Controls.PAssistForm;
+using PAssistComboBox = ELDAREX.FR.Controls.PAssistComboBox;
+using PAssistDataGridViewComboColumn = ELDAREX.FR.Controls.PAssistDataGridViewComboColumn;
+using PAssistDataGridViewDecimalColumn = ELDAREX.FR.Controls.PAssistDataGridViewDecimalColumn;
 using V01.ELDAREX.FR.Controls.Utils;
 using V01.ELDAREX.FR.Properties;
 

@@ -12,7 +12,7 @@ using V01.ELDAREX.FR.Controls.Utils;
 using V01.ELDAREX.FR.Properties;
 using System.IO;
 using Terasoluna.Windows.Forms.MessageNotification;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.Controls;
 
 namespace V01.ELDAREX.FR.A01.View

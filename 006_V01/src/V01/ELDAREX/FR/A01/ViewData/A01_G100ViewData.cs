@@ -6,10 +6,10 @@ using Terasoluna.Validation;
 using Terasoluna.Validation.Validators;
 using Terasoluna.Windows.ViewModel.Validation;
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using V01.ELDAREX.FR.Common.Messages;
-using V01.ELDAREX.FR.Common.Utils;
-using V01.ELDAREX.FR.Common.Validation;
-using V01.ELDAREX.FR.ViewModel.Validation;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Validation;
+using V03.ELDAREX.FR.ViewModel.Validation;
 using V01.ELDAREX.FR.Z99.Common;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;

@@ -4,11 +4,11 @@ using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Terasoluna.Windows.ViewModel.Validation;
 
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using Terasoluna.Validation;
 using Terasoluna.Validation.Validators;
-using V01.ELDAREX.FR.Common.Utils;
-using V01.ELDAREX.FR.Common.Validation;
+using V03.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Validation;
 
 namespace V01.ELDAREX.FR.A01.ViewData
 {

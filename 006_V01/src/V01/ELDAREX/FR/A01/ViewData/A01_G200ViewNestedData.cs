@@ -3,10 +3,10 @@ using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Terasoluna.Validation.Validators;
 using Terasoluna.Windows.ViewModel.Validation;
-using V01.ELDAREX.FR.Common.Messages;
-using V01.ELDAREX.FR.Common.Utils;
-using V01.ELDAREX.FR.Common.Validation;
-using V01.ELDAREX.FR.ViewModel.Validation;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Validation;
+using V03.ELDAREX.FR.ViewModel.Validation;
 
 /// --------------------------------------------------------------------------------
 ///  システム      ： 立替払管理

@@ -9,9 +9,9 @@ using Terasoluna.Validation.Validators;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using V01.ELDAREX.FR.Common.Messages;
-using V01.ELDAREX.FR.Common.Utils;
-using V01.ELDAREX.FR.Common.Validation;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Validation;
 
 namespace V01.ELDAREX.FR.A01.ViewData
 {

@@ -6,8 +6,8 @@ using System.Text;
 
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Common.Utils;
-using V01.ELDAREX.FR.Controls;
+using V03.ELDAREX.FR.Common.Utils;
+using ELDAREX.FR.Controls;
 
 namespace V01.ELDAREX.FR.B01.Common
 {

@@ -62,7 +62,7 @@ namespace V01.ELDAREX.FR.B01.View {
 		/// <summary>
 		/// 行選択状態管理を取得・設定します。
 		/// </summary>
-		private V01.ELDAREX.FR.Controls.PAssistDataGridViewSelStateManager SelStateManager { get; set; }
+		private V03.ELDAREX.FR.Controls.PAssistDataGridViewSelStateManager SelStateManager { get; set; }
 
 		#endregion
 
@@ -74,7 +74,7 @@ namespace V01.ELDAREX.FR.B01.View {
 			// VS のビジュアル デザイナ サポートに必須です。
 			InitializeComponent();
 			this.ViewData = global::Terasoluna.Windows.ViewModel.Validation.ValidatableViewDataManager.CreateViewData<V01.ELDAREX.FR.B01.ViewData.B01_G100ViewData>();
-			this.SelStateManager = new V01.ELDAREX.FR.Controls.PAssistDataGridViewSelStateManager(this, this.dataGridView1, new global::Terasoluna.Windows.Forms.Controls.EventProcessWorker[] { this.b01_G100_E09EventProcessWorker });
+			this.SelStateManager = new V03.ELDAREX.FR.Controls.PAssistDataGridViewSelStateManager(this, this.dataGridView1, new global::Terasoluna.Windows.Forms.Controls.EventProcessWorker[] { this.b01_G100_E09EventProcessWorker });
 
 			//右クリックメニュー削除
 			ControlUtils.ClearControlContextMenu(this);
@@ -133,7 +133,7 @@ namespace V01.ELDAREX.FR.B01.View {
                 // システム情報「取引先CSVファイルの最大サイズ」ファイルの容量チェック
                 if (_appSettingsAdapter.Data.TorihikisakiCsvFileMaxSize < new System.IO.FileInfo(csvPath).Length)
                 {
-                    global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V01.ELDAREX.FR.Common.Messages.WarnMessages.W0029);
+                    global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V03.ELDAREX.FR.Common.Messages.WarnMessages.W0029);
                     return;
                 }
 
@@ -167,7 +167,7 @@ namespace V01.ELDAREX.FR.B01.View {
                 return;
             }
             // 確認メッセージを表示する。
-            if (!global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowConfirmMessage(V01.ELDAREX.FR.Common.Messages.InfoMessgaes.I0008))
+            if (!global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowConfirmMessage(V03.ELDAREX.FR.Common.Messages.InfoMessgaes.I0008))
             {
                 return;
             }
@@ -175,13 +175,13 @@ namespace V01.ELDAREX.FR.B01.View {
             if (!System.IO.File.Exists(csvPath))
             {
                 // 処理終了
-                global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V01.ELDAREX.FR.Common.Messages.WarnMessages.W0001);
+                global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V03.ELDAREX.FR.Common.Messages.WarnMessages.W0001);
                 return;
             }
             if (new System.IO.FileInfo(openFileDialog1.FileName).Length > _appSettingsAdapter.Data.TorihikisakiCsvFileMaxSize)
             {
                 // 処理終了
-                global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V01.ELDAREX.FR.Common.Messages.WarnMessages.W0012);
+                global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V03.ELDAREX.FR.Common.Messages.WarnMessages.W0012);
                 return;
             }
             try
@@ -197,7 +197,7 @@ namespace V01.ELDAREX.FR.B01.View {
                 }
                 if (b01_G100_E02EventProcessWorkerResult != null && b01_G100_E02EventProcessWorkerResult.IsSuccess)
                 {
-                    global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowInformationMessage(V01.ELDAREX.FR.Common.Messages.InfoMessgaes.I0009);
+                    global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowInformationMessage(V03.ELDAREX.FR.Common.Messages.InfoMessgaes.I0009);
                 }
             }
             finally
@@ -216,7 +216,7 @@ namespace V01.ELDAREX.FR.B01.View {
             #region ＣＳＶ出力選択
 
             // 確認メッセージを表示する。
-            if (!global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowConfirmMessage(V01.ELDAREX.FR.Common.Messages.InfoMessgaes.I0022))
+            if (!global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowConfirmMessage(V03.ELDAREX.FR.Common.Messages.InfoMessgaes.I0022))
             {
                 return;
             }
@@ -227,7 +227,7 @@ namespace V01.ELDAREX.FR.B01.View {
             if (!System.IO.File.Exists(csvPath))
             {
                 // 処理終了
-                global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowInformationMessage(V01.ELDAREX.FR.Common.Messages.InfoMessgaes.I0013);
+                global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowInformationMessage(V03.ELDAREX.FR.Common.Messages.InfoMessgaes.I0013);
                 return;
             }
 
@@ -246,13 +246,13 @@ namespace V01.ELDAREX.FR.B01.View {
                 catch (System.IO.IOException)
                 {
                     //指定した出力先にアクセス出来ません。ファイル出力先パスを確認してください。(システム管理者)
-                    global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V01.ELDAREX.FR.Common.Messages.WarnMessages.W0038);
+                    global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V03.ELDAREX.FR.Common.Messages.WarnMessages.W0038);
                     return;
                 }
                 catch (System.UnauthorizedAccessException)
                 {
                     //指定した出力先にアクセス出来ません。ファイル出力先パスを確認してください。(システム管理者)
-                    global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V01.ELDAREX.FR.Common.Messages.WarnMessages.W0037);
+                    global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V03.ELDAREX.FR.Common.Messages.WarnMessages.W0037);
                     return;
                 }
             }
@@ -266,7 +266,7 @@ namespace V01.ELDAREX.FR.B01.View {
             catch (System.Exception)
             {
                 //指定した出力先にアクセス出来ません。ファイル出力先パスを確認してください。(システム管理者)
-                global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V01.ELDAREX.FR.Common.Messages.WarnMessages.W0037);
+                global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowErrorMessage(V03.ELDAREX.FR.Common.Messages.WarnMessages.W0037);
                 return;
         	}
 
@@ -280,7 +280,7 @@ namespace V01.ELDAREX.FR.B01.View {
             System.IO.File.Copy(csvPath, path,true);
 
             // 確認取引先のCSVファイル
-            if (global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowConfirmMessage(V01.ELDAREX.FR.Common.Messages.InfoMessgaes.I0011))
+            if (global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowConfirmMessage(V03.ELDAREX.FR.Common.Messages.InfoMessgaes.I0011))
             {
                 System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(path));
             }                    
@@ -305,7 +305,7 @@ namespace V01.ELDAREX.FR.B01.View {
 	    private void koushinButton_Click(object sender, global::System.EventArgs e)
 	    {
             // 入力された情報を取引先情報.csvへ更新するためのメッセージ
-            if (!global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowConfirmMessage(V01.ELDAREX.FR.Common.Messages.InfoMessgaes.I0010))
+            if (!global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowConfirmMessage(V03.ELDAREX.FR.Common.Messages.InfoMessgaes.I0010))
             {
                 return;
             }
@@ -326,7 +326,7 @@ namespace V01.ELDAREX.FR.B01.View {
                 if (b01_G100_E09EventProcessWorkerResult.IsSuccess)
                 {
                     //「入力されている情報を取引先情報セットファイルに出力しました」確認ダイアログを表示する
-                    global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowInformationMessage(V01.ELDAREX.FR.Common.Messages.InfoMessgaes.I0012);
+                    global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowInformationMessage(V03.ELDAREX.FR.Common.Messages.InfoMessgaes.I0012);
                 }
             }
             finally
@@ -389,7 +389,7 @@ namespace V01.ELDAREX.FR.B01.View {
         private void B01_G100_formClosing(object sender, global::System.Windows.Forms.FormClosingEventArgs e)
         {
             // 確認メッセージを表示する。
-            if (!global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowConfirmMessage(V01.ELDAREX.FR.Common.Messages.InfoMessgaes.I0020))
+            if (!global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowConfirmMessage(V03.ELDAREX.FR.Common.Messages.InfoMessgaes.I0020))
             {
                 e.Cancel = true;
             }
@@ -446,20 +446,20 @@ namespace V01.ELDAREX.FR.B01.View {
         private global::Terasoluna.Windows.Forms.Controls.EventProcessWorker b01_G100_E02EventProcessWorker;
         private global::System.Windows.Forms.BindingSource b01_G100ViewDataBindingSource;
         private global::Terasoluna.Windows.Forms.Controls.EventProcessWorker b01_G100_E09EventProcessWorker;
-        private V01.ELDAREX.FR.Controls.PAssistDataGridView dataGridView1;
-        private V01.ELDAREX.FR.Controls.PAssistDataGridViewErrorJumper pAssistDataGridViewErrorJumper1;
-        private V01.ELDAREX.FR.Controls.PAssistDataGridViewTextSearcher pAssistDataGridViewTextSearcher1;
-        private V01.ELDAREX.FR.Controls.PAssistDataGridViewRowJumper pAssistDataGridViewRowJumper1;
+        private V03.ELDAREX.FR.Controls.PAssistDataGridView dataGridView1;
+        private V03.ELDAREX.FR.Controls.PAssistDataGridViewErrorJumper pAssistDataGridViewErrorJumper1;
+        private V03.ELDAREX.FR.Controls.PAssistDataGridViewTextSearcher pAssistDataGridViewTextSearcher1;
+        private V03.ELDAREX.FR.Controls.PAssistDataGridViewRowJumper pAssistDataGridViewRowJumper1;
         private global::System.Windows.Forms.BindingSource dataListBindingSource;
         private global::Terasoluna.Windows.Forms.Controls.EventProcessWorker b01_G100_E01EventProcessWorker;
         private global::System.Windows.Forms.Label Label_Hissu;
         private global::System.Windows.Forms.Button modoruButton;
-        private V01.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn riyoushaBangouDataGridViewTextBoxColumn;
-        private V01.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn torihikisakiMeiDataGridViewTextBoxColumn;
-        private V01.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn bankCodeDataGridViewTextBoxColumn;
-        private V01.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn shitenCodeDataGridViewTextBoxColumn;
-        private V01.ELDAREX.FR.Controls.PAssistDataGridViewComboColumn kouzaShubetsuDataGridViewComboBoxColumn;
-        private V01.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn kouzaBangouDataGridViewTextBoxColumn;
+        private V03.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn riyoushaBangouDataGridViewTextBoxColumn;
+        private V03.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn torihikisakiMeiDataGridViewTextBoxColumn;
+        private V03.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn bankCodeDataGridViewTextBoxColumn;
+        private V03.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn shitenCodeDataGridViewTextBoxColumn;
+        private global::ELDAREX.FR.Controls.PAssistDataGridViewComboColumn kouzaShubetsuDataGridViewComboBoxColumn;
+        private V03.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn kouzaBangouDataGridViewTextBoxColumn;
         private global::System.Windows.Forms.DataGridViewTextBoxColumn torihikisakiIdDataGridViewTextBoxColomn;
 
         /// <summary>
@@ -485,19 +485,19 @@ namespace V01.ELDAREX.FR.B01.View {
             global::System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new global::System.Windows.Forms.DataGridViewCellStyle();
             global::System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new global::System.Windows.Forms.DataGridViewCellStyle();
             this.groupBox1 = new global::System.Windows.Forms.GroupBox();
-            this.pAssistDataGridViewErrorJumper1 = new V01.ELDAREX.FR.Controls.PAssistDataGridViewErrorJumper();
-            this.dataGridView1 = new V01.ELDAREX.FR.Controls.PAssistDataGridView(this.components);
-            this.riyoushaBangouDataGridViewTextBoxColumn = new V01.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn();
-            this.torihikisakiMeiDataGridViewTextBoxColumn = new V01.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn();
-            this.bankCodeDataGridViewTextBoxColumn = new V01.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn();
-            this.shitenCodeDataGridViewTextBoxColumn = new V01.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn();
-            this.kouzaShubetsuDataGridViewComboBoxColumn = new V01.ELDAREX.FR.Controls.PAssistDataGridViewComboColumn();
-            this.kouzaBangouDataGridViewTextBoxColumn = new V01.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn();
+            this.pAssistDataGridViewErrorJumper1 = new V03.ELDAREX.FR.Controls.PAssistDataGridViewErrorJumper();
+            this.dataGridView1 = new V03.ELDAREX.FR.Controls.PAssistDataGridView(this.components);
+            this.riyoushaBangouDataGridViewTextBoxColumn = new V03.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn();
+            this.torihikisakiMeiDataGridViewTextBoxColumn = new V03.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn();
+            this.bankCodeDataGridViewTextBoxColumn = new V03.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn();
+            this.shitenCodeDataGridViewTextBoxColumn = new V03.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn();
+            this.kouzaShubetsuDataGridViewComboBoxColumn = new global::ELDAREX.FR.Controls.PAssistDataGridViewComboColumn();
+            this.kouzaBangouDataGridViewTextBoxColumn = new V03.ELDAREX.FR.Controls.PAssistDataGridViewTextColumn();
             this.torihikisakiIdDataGridViewTextBoxColomn = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataListBindingSource = new global::System.Windows.Forms.BindingSource(this.components);
             this.b01_G100ViewDataBindingSource = new global::System.Windows.Forms.BindingSource(this.components);
-            this.pAssistDataGridViewTextSearcher1 = new V01.ELDAREX.FR.Controls.PAssistDataGridViewTextSearcher();
-            this.pAssistDataGridViewRowJumper1 = new V01.ELDAREX.FR.Controls.PAssistDataGridViewRowJumper();
+            this.pAssistDataGridViewTextSearcher1 = new V03.ELDAREX.FR.Controls.PAssistDataGridViewTextSearcher();
+            this.pAssistDataGridViewRowJumper1 = new V03.ELDAREX.FR.Controls.PAssistDataGridViewRowJumper();
             this.koushinButton = new global::System.Windows.Forms.Button();
             this.csvYomikomiButton = new global::System.Windows.Forms.Button();
             this.csvShutsuryokuButton = new global::System.Windows.Forms.Button();

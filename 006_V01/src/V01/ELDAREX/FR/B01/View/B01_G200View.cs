@@ -19,8 +19,11 @@ using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.B01.Common;
 using V01.ELDAREX.FR.B01.ViewData;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.Controls;
+using V03.ELDAREX.FR.Controls;
+using PAssistForm = V01.ELDAREX.FR.Controls.PAssistForm;
+using PAssistDataGridViewComboColumn = ELDAREX.FR.Controls.PAssistDataGridViewComboColumn;
 using V01.ELDAREX.FR.Controls.Utils;
 using V01.ELDAREX.FR.Properties;
 

@@ -7,9 +7,9 @@ using Terasoluna.BizLogic;
 using Terasoluna.ExceptionHandling;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using V01.ELDAREX.FR.ViewModel.Validation;
-using V01.ELDAREX.FR.Common.Messages;
-using V01.ELDAREX.FR.Common.Validation;
+using V03.ELDAREX.FR.ViewModel.Validation;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Validation;
 
 namespace V01.ELDAREX.FR.B01.ViewData
 {

@@ -6,9 +6,9 @@ using Terasoluna.Validation.Validators;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using System.ComponentModel;
-using V01.ELDAREX.FR.Common.Messages;
-using V01.ELDAREX.FR.Common.Validation;
-using V01.ELDAREX.FR.ViewModel.Validation;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Validation;
+using V03.ELDAREX.FR.ViewModel.Validation;
 
 
 namespace V01.ELDAREX.FR.B01.ViewData

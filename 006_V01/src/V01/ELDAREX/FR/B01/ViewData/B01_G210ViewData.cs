@@ -1,14 +1,14 @@
 using System.Security.Cryptography.X509Certificates;
 using Terasoluna.Windows.ViewModel;
 using Terasoluna.Windows.ViewModel.Validation;
-using V01.ELDAREX.FR.Common.Validation;
+using V03.ELDAREX.FR.Common.Validation;
 using Terasoluna.Validation.Validators;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using System.ComponentModel;
 using V01.ELDAREX.FR.Z99.Common;
-using V01.ELDAREX.FR.ViewModel.Validation;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.ViewModel.Validation;
+using V03.ELDAREX.FR.Common.Messages;
 
 namespace V01.ELDAREX.FR.B01.ViewData
 {

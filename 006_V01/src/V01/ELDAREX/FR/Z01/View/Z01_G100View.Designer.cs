@@ -451,7 +451,7 @@ namespace V01.ELDAREX.FR.Z01.View
             // 
             // Z01_G100ViewDataBindingSource
             // 
-            this.Z01_G100ViewDataBindingSource.DataSource = typeof(V01.ELDAREX.FR.Z01.ViewData.Z01_G100ViewData);
+            this.Z01_G100ViewDataBindingSource.DataSource = typeof(V03.ELDAREX.FR.Z01.ViewData.Z01_G100ViewData);
             // 
             // Z01_G100View
             // 

@@ -8,7 +8,7 @@ using Terasoluna.ExceptionHandling;
 using Terasoluna.Logging;
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using String = System.String;
 namespace V01.ELDAREX.FR.Z99.Common
 {

@@ -3,10 +3,8 @@ using System.Text;
 using System.Globalization;
 using Terasoluna.Logging;
 using VALNOLIX.ELDAREX.FR.Common.Util;
-using V01.ELDAREX.FR.Common.Constants;
-using V01.ELDAREX.FR.Common.Ex;
 using V01.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Common.Utils;
+using V03.ELDAREX.FR.Common.Utils;
 
 
 namespace V01.ELDAREX.FR.Z99.Common
