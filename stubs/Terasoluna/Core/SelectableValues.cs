@@ -15,7 +15,7 @@ namespace Terasoluna.SelectableValues
             Value = value;
         }
 
-        internal string Key { get; private set; }
+        public string Key { get; private set; }
 
         internal string Value { get; private set; }
     }

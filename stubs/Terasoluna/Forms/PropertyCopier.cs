@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using Terasoluna.DataCopy;
+using Terasoluna.Windows.ViewModel;
 using Terasoluna.Windows.ViewModel.Validation;
 
 namespace Terasoluna.Windows.Forms
@@ -66,19 +67,28 @@ namespace Terasoluna.Windows.Forms
             if (pairs == null)
             {
                 CopySameNamed(source, destination, 0);
-                return;
             }
-            foreach (KeyValuePair<string, string> pair in pairs)
+            else
             {
-                object sourceHolder = source;
-                object destinationHolder = destination;
-                PropertyInfo sourceProperty = FindPath(ref sourceHolder, pair.Key);
-                PropertyInfo destinationProperty = FindPath(ref destinationHolder, pair.Value);
-                if (sourceProperty == null || !sourceProperty.CanRead || destinationProperty == null)
+                foreach (KeyValuePair<string, string> pair in pairs)
                 {
-                    continue;
+                    object sourceHolder = source;
+                    object destinationHolder = destination;
+                    PropertyInfo sourceProperty = FindPath(ref sourceHolder, pair.Key);
+                    PropertyInfo destinationProperty = FindPath(ref destinationHolder, pair.Value);
+                    if (sourceProperty == null || !sourceProperty.CanRead || destinationProperty == null)
+                    {
+                        continue;
+                    }
+                    CopyValue(destinationHolder, destinationProperty, sourceProperty.GetValue(sourceHolder, null), 0);
                 }
-                CopyValue(destinationHolder, destinationProperty, sourceProperty.GetValue(sourceHolder, null), 0);
+            }
+
+            // Data binding shows the copied values (the framework's ViewData proxies tell it of each set).
+            ViewDataBase viewData = destination as ViewDataBase;
+            if (viewData != null)
+            {
+                viewData.RaisePropertyChanged(null);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Terasoluna.Logging;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.Common.Settings;
@@ -25,8 +26,25 @@ namespace App.Setup.BizLogic
             Z01G100E01OutputDto output = new Z01G100E01OutputDto();
             try
             {
-                SettingsAdapter.GetInstance();
-                MasterSettingsAdapter.GetInstance();
+                // 設定ファイルがない場合は application.ini をもとに作成します
+                try
+                {
+                    SettingsAdapter.GetInstance();
+                }
+                catch (FileNotFoundException)
+                {
+                    SettingsAdapter.GetInstance().Create(null);
+                }
+
+                // マスタ設定ファイルがない場合も同様に作成します
+                try
+                {
+                    MasterSettingsAdapter.GetInstance();
+                }
+                catch (FileNotFoundException)
+                {
+                    MasterSettingsAdapter.GetInstance().Create(null);
+                }
                 output.IsSettingsLoadSuccess = true;
             }
             catch (Exception ex)

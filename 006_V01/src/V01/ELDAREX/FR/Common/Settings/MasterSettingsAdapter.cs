@@ -8,7 +8,7 @@ namespace V01.ELDAREX.FR.Common.Settings
     /// <summary>
     /// マスタ設定ファイル（Ver1のライセンス）に保持するアダプタクラス
     /// </summary>
-    public class MasterSettingsAdapter : V03.ELDAREX.FR.Common.Settings.SettingsAdapterBase<V03.ELDAREX.FR.Common.Settings.MasterSettingsData>
+    public class MasterSettingsAdapter : V03.ELDAREX.FR.Common.Settings.SettingsAdapterBase<V03.ELDAREX.FR.Common.Settings.MasterSettingsData>, IWritableSettings
     {
         /// <summary>
         /// クラスインスタンス
@@ -53,6 +53,15 @@ namespace V01.ELDAREX.FR.Common.Settings
         protected override string SetTempleteFilePath()
         {
             return new Uri(CommonCode.ROOT_URI, CommonCode.APPLICATION_SETTINGS).LocalPath;
+        }
+
+        /// <summary>
+        /// 設定値デフォルト登録
+        /// </summary>
+        /// <param name="initAction">設定値デフォルト設定処理</param>
+        public void Create(Action initAction)
+        {
+            CreateProcess(initAction);
         }
 
         /// <summary>

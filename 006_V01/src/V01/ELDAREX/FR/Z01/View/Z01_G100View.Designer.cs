@@ -245,6 +245,7 @@ namespace V01.ELDAREX.FR.Z01.View
             this.SonotaToolStripMenuItem2.Name = "SonotaToolStripMenuItem2";
             this.SonotaToolStripMenuItem2.Size = new System.Drawing.Size(74, 22);
             this.SonotaToolStripMenuItem2.Text = "その他(&Z)";
+            this.SonotaToolStripMenuItem2.DropDownItems.Add("ライセンス登録(&R)", null, new System.EventHandler(this.licenseToolStripMenuItem_Click));
             // 
             // SystemToolStripMenuItem
             // 
