@@ -3,7 +3,6 @@ using System.Text;
 using System.Globalization;
 using Terasoluna.Logging;
 using VALNOLIX.ELDAREX.FR.Common.Util;
-using V01.ELDAREX.FR.Common.Settings;
 using V03.ELDAREX.FR.Common.Utils;
 
 

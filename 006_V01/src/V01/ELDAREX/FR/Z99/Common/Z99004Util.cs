@@ -5,7 +5,6 @@ using System.Globalization;
 
 using Terasoluna.Logging;
 using VALNOLIX.ELDAREX.FR.Common.Util;
-using V01.ELDAREX.FR.Common.Settings;
 using V03.ELDAREX.FR.Common.Utils;
 
 namespace V01.ELDAREX.FR.Z99.Common
