@@ -342,6 +342,7 @@ namespace V01.ELDAREX.FR.A01.View
                         if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0005))
                         {
                             //ファイルのファイルパスをユーザーが関連付けされているアプリケーションで開く
+                            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                             Process.Start(this.ViewData.FileSyutsuryokuSaki);
                         }
                     }

@@ -384,6 +384,7 @@ namespace V01.ELDAREX.FR.A01.View
                     && MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0005))
                 {
                     // ファイル出力後、出力ファイルを開く。
+                    if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                     System.Diagnostics.Process.Start(ViewData.FileSyutsuryokuSaki);
                 }
             }

@@ -130,6 +130,7 @@ namespace V01.ELDAREX.FR.A01.View
                     {
                         dir = string.Format("{0}{1}", dir, Path.DirectorySeparatorChar);
                     }
+                    if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                     System.Diagnostics.Process.Start(dir);
                 }
             }

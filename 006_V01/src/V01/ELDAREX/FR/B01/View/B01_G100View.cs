@@ -282,6 +282,7 @@ namespace V01.ELDAREX.FR.B01.View {
             // 確認取引先のCSVファイル
             if (global::Terasoluna.Windows.Forms.MessageNotification.MessageNotifier.ShowConfirmMessage(V03.ELDAREX.FR.Common.Messages.InfoMessgaes.I0011))
             {
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                 System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(path));
             }                    
         }

@@ -348,6 +348,7 @@ namespace V01.ELDAREX.FR.B01.View
                                     InfoMessgaes.I0011))
             {
                 //出力先フォルダを開く
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                 System.Diagnostics.Process.Start(Path.GetDirectoryName(dstFilePath));
             }
 

@@ -42,6 +42,7 @@ namespace V01.ELDAREX.FR.Z01.View
         {
             // 画面項目の定義
             this.InitializeComponent();
+            if (System.Type.GetType("Mono.Runtime") != null) { flowLayoutPanel1.Dock = flowLayoutPanel2.Dock = DockStyle.None; } // Mono: AutoSize の GroupBox が Dock=Fill の子とともに伸び続ける
 
             // 表示データクラスのインスタンス化
             this.ViewData =
@@ -359,6 +360,7 @@ namespace V01.ELDAREX.FR.Z01.View
 
             if (Directory.Exists(strManualDir))
             {
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                 Process.Start(strManualDir);
             }
             else
@@ -376,6 +378,7 @@ namespace V01.ELDAREX.FR.Z01.View
 
             if (Directory.Exists(strManualDir))
             {
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                 Process.Start(strManualDir);
             }
             else

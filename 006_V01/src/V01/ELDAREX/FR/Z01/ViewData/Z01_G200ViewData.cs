@@ -29,17 +29,17 @@ namespace V01.ELDAREX.FR.Z01.ViewData
         /// <summary>
         /// 口座種別区分（true：普通・当座・別段）
         /// </summary>
-        public virtual bool KouzaShubetsuKubun { get; set; }
+        public virtual string KouzaShubetsuKubun { get; set; }
 
         /// <summary>
         /// 発生記録（債権者）請求作成の表示
         /// </summary>
-        public virtual bool HasseiKirokuSaikenHyouji { get; set; }
+        public virtual string HasseiKirokuSaikenHyouji { get; set; }
 
         /// <summary>
         /// 保証随伴有無の選択
         /// </summary>
-        public virtual bool HoshouZuihanUmuSentaku { get; set; }
+        public virtual string HoshouZuihanUmuSentaku { get; set; }
 
         /// <summary>
         /// 設定ファイルを新規作成したか
