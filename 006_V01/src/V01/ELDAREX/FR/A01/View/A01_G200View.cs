@@ -5,9 +5,15 @@ using System.IO;
 using System.Windows.Forms;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.A01.Common;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.A01.ViewData;
 using V01.ELDAREX.FR.Controls;
+using V03.ELDAREX.FR.Controls;
+using PAssistForm = V01.ELDAREX.FR.Controls.PAssistForm;
+using PAssistComboBox = ELDAREX.FR.Controls.PAssistComboBox;
+using PAssistDataGridViewComboColumn = ELDAREX.FR.Controls.PAssistDataGridViewComboColumn;
+using PAssistDataGridViewDecimalColumn = ELDAREX.FR.Controls.PAssistDataGridViewDecimalColumn;
+using PAssistDataGridViewCalendarColumn = ELDAREX.FR.Controls.PAssistDataGridViewCalendarColumn;
 using V01.ELDAREX.FR.Controls.Utils;
 using V01.ELDAREX.FR.Properties;
 using Terasoluna.Windows.Forms;
@@ -336,6 +342,7 @@ namespace V01.ELDAREX.FR.A01.View
                         if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0005))
                         {
                             //ファイルのファイルパスをユーザーが関連付けされているアプリケーションで開く
+                            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                             Process.Start(this.ViewData.FileSyutsuryokuSaki);
                         }
                     }

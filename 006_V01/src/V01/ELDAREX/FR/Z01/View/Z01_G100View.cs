@@ -5,10 +5,10 @@ using System.IO;
 using System.Windows.Forms;
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.Controls;
 using V01.ELDAREX.FR.Controls.Utils;
-using V01.ELDAREX.FR.Z01.ViewData;
+using V03.ELDAREX.FR.Z01.ViewData;
 using Terasoluna.Windows.Forms.FormForward;
 using Terasoluna.Windows.Forms.MessageNotification;
 using Terasoluna.Windows.ViewModel.Validation;
@@ -42,6 +42,7 @@ namespace V01.ELDAREX.FR.Z01.View
         {
             // 画面項目の定義
             this.InitializeComponent();
+            if (System.Type.GetType("Mono.Runtime") != null) { flowLayoutPanel1.Dock = flowLayoutPanel2.Dock = DockStyle.None; } // Mono: AutoSize の GroupBox が Dock=Fill の子とともに伸び続ける
 
             // 表示データクラスのインスタンス化
             this.ViewData =
@@ -359,6 +360,7 @@ namespace V01.ELDAREX.FR.Z01.View
 
             if (Directory.Exists(strManualDir))
             {
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                 Process.Start(strManualDir);
             }
             else
@@ -376,6 +378,7 @@ namespace V01.ELDAREX.FR.Z01.View
 
             if (Directory.Exists(strManualDir))
             {
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                 Process.Start(strManualDir);
             }
             else
