@@ -231,6 +231,7 @@ namespace V01.ELDAREX.FR.A01.View
             this.ViewData.HasseiKirokuDate = System.DateTime.Today.ToString( "yyyy/MM/dd" );
             this.ViewData.SaimushaRiyoshaNo = settingsAdapter.Data.SeikyuShaBangou;
             this.a01G100ViewDataBindingSource.DataSource = this.ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.saikenJohoListBindingSource1.DataMember = string.Empty; this.saikenJohoListBindingSource1.DataSource = this.ViewData.SaikenJohoList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.saikenJohoListBindingSource1; } // Mono: DataMember を親の BindingSource 越しにたどらない
             this.ViewData.SaikenJohoList.AddNew();
         }
 

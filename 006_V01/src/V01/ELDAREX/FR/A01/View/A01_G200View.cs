@@ -317,6 +317,7 @@ namespace V01.ELDAREX.FR.A01.View
             this.ViewData.SaikenshaRiyoshaNo = settingsAdapter.Data.SeikyuShaBangou;
             //画面
             this.a01G200ViewDataBindingSource.DataSource = this.ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.saikenJohoListBindingSource.DataMember = string.Empty; this.saikenJohoListBindingSource.DataSource = this.ViewData.SaikenJohoList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.saikenJohoListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
             //明細の作成
             this.ViewData.SaikenJohoList.AddNew();
         }

@@ -105,6 +105,7 @@ namespace V01.ELDAREX.FR.B01.View {
 
 			// BindingSource に、入力に使う ViewData（検索条件）を渡す。
 			this.b01_G100ViewDataBindingSource.DataSource = this.ViewData;
+			if (System.Type.GetType("Mono.Runtime") != null) { this.dataListBindingSource.DataMember = string.Empty; this.dataListBindingSource.DataSource = this.ViewData.DataList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.dataListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
             //DataGridViewの行を追加する※これがないと、初期表示の時に行がなくなってしまう
             this.ViewData.DataList.AddNew();
             this.Cursor = global::System.Windows.Forms.Cursors.WaitCursor;

@@ -107,6 +107,7 @@ namespace V01.ELDAREX.FR.B01.View
 
             // BindingSourceのデータソースを設定する。
             b01G200ViewDataBindingSource.DataSource = ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataListBindingSource.DataMember = string.Empty; this.dataListBindingSource.DataSource = this.ViewData.DataList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.dataListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
 
             // 空行を表示
             ViewData.DataList.AddNew();
