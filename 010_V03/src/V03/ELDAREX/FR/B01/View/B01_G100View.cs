@@ -13,15 +13,11 @@ using Terasoluna.Windows.Forms.FormForward;
 using Terasoluna.Windows.Forms.MessageNotification;
 using Terasoluna.Windows.ViewModel.Validation;
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using VALNOLIX.ELDAREX.FR.Common.Exception;
-using VALNOLIX.ELDAREX.FR.Common.Log;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using VALNOLIX.ELDAREX.FR.Common.Util;
-using V03.ELDAREX.FR.B01.Cmd;
 using V03.ELDAREX.FR.B01.Common;
 using App.Transactions.Dto;
 using V03.ELDAREX.FR.B01.ViewData;
-using V03.ELDAREX.FR.Common.Dto;
 using V03.ELDAREX.FR.Common.Messages;
 using V03.ELDAREX.FR.Controls;
 using V03.ELDAREX.FR.Controls.Utils;
@@ -94,6 +90,7 @@ namespace V03.ELDAREX.FR.B01.View
                 this.kouzaShubetsuDataGridViewComboBoxColumn.SetComboItems(B01Util.COMBO_FUTSUU, B01Util.COMBO_TOUZA);
             }
             this.b01_G100ViewDataBindingSource.DataSource = this.ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataListBindingSource.DataMember = string.Empty; this.dataListBindingSource.DataSource = this.ViewData.DataList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.dataListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
             // 行を追加しておく(CRUDに対するイベントのタイミングがDataSourceにバインドした時に走っているっぽいので最初に行を追加しておく)
             this.ViewData.DataList.AddNew();
 

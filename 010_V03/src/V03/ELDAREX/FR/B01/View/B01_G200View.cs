@@ -11,7 +11,6 @@ using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V03.ELDAREX.FR.B01.Common;
 using App.Transactions.Dto;
 using V03.ELDAREX.FR.B01.ViewData;
-using V03.ELDAREX.FR.Common.Code;
 using V03.ELDAREX.FR.Common.Messages;
 using V03.ELDAREX.FR.Controls;
 using V03.ELDAREX.FR.Controls.Utils;
@@ -95,6 +94,7 @@ namespace V03.ELDAREX.FR.B01.View
 
             //指定されたデータ ソース内の各項目にバインド
             b01G200ViewDataBindingSource.DataSource = this.ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataListBindingSource.DataMember = string.Empty; this.dataListBindingSource.DataSource = this.ViewData.DataList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.dataListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
 
             // 空の明細行追加
             this.ViewData.DataList.AddNew();
