@@ -129,7 +129,7 @@ namespace V03.ELDAREX.FR.Controls {
         private void ReWindsSelect() {
             using (this.Grid.GetUsableLayout()) {
                 Grid.ClearSelection();
-                if (FirstCellInfo != null) {
+                if (FirstCellInfo != null && FirstCellInfo.GetCell() != null) { // Mono: FirstDisplayedCell に null を入れると例外になる
                     //起点セル
                     Grid.FirstDisplayedCell = FirstCellInfo.GetCell();
                 }

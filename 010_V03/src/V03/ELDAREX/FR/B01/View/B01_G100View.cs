@@ -309,6 +309,7 @@ namespace V03.ELDAREX.FR.B01.View
             // メッセージ：（出力したファイルが保存された）フォルダを開きますか？
             if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0011))
             {
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダを開けない（Win32Exception）
                 Process.Start(Path.GetDirectoryName(outputPath));
             }
             return;

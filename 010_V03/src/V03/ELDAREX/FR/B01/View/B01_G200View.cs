@@ -383,6 +383,7 @@ namespace V03.ELDAREX.FR.B01.View
             // エクスポート先フォルダを開く
             if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0011))
             {
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダを開けない（Win32Exception）
                 Process.Start(Path.GetDirectoryName(filePath));
             }
 
