@@ -10,10 +10,8 @@ using Terasoluna.Windows.Forms.FormForward;
 using Terasoluna.Windows.Forms.MessageNotification;
 using Terasoluna.Windows.ViewModel.Validation;
 using System.Windows.Forms;
-using ELDAREX.FR.Controls.Constants;
 using ELDAREX.FR.Controls.Utils;
 using ELDAREX.FR.Controls;
-using ELDAREX.FR.Common.Constants;
 using ELDAREX.FR.Common.Messages;
 using ELDAREX.FR.Common.Utils;
 using ELDAREX.FR.Common.Settings;
@@ -41,6 +39,7 @@ namespace ELDAREX.FR.Z01.View
         public Z01_G100View()
         {
             InitializeComponent();
+            if (System.Type.GetType("Mono.Runtime") != null) { flowLayoutPanel1.Dock = flowLayoutPanel2.Dock = DockStyle.None; } // Mono: AutoSize の GroupBox が Dock=Fill の子とともに伸び続ける
 
             // 本クラスで利用する画面データの作成
             ViewData = ValidatableViewDataManager.CreateViewData<Z01_G100ViewData>();
@@ -165,7 +164,7 @@ namespace ELDAREX.FR.Z01.View
         {
             if (e.CloseState == FormState.Closing)
             {
-                this.ShowInTaskbar = true;
+                if (System.Type.GetType("Mono.Runtime") == null) this.ShowInTaskbar = true; // Mono: 切り替えるとウィンドウを作り直し、古いウィンドウがクリックを受ける
                 this.Enabled = true;
 
                 Show();
@@ -184,7 +183,7 @@ namespace ELDAREX.FR.Z01.View
 
         private void ForwardForm_Load(object sender, EventArgs e)
         {
-            ShowInTaskbar = false;            
+            if (System.Type.GetType("Mono.Runtime") == null) ShowInTaskbar = false; // Mono: 同上
             Hide();
         }
         /// <summary>

@@ -7,12 +7,13 @@ using System.Windows.Forms;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.A01.ViewData;
 using V01.ELDAREX.FR.Controls;
+using PAssistDataGridViewSelStateManager = V03.ELDAREX.FR.Controls.PAssistDataGridViewSelStateManager;
 using V01.ELDAREX.FR.Controls.Utils;
 using V01.ELDAREX.FR.Properties;
 using Terasoluna.Windows.Forms.FormForward;
 using Terasoluna.Windows.Forms.MessageNotification;
 using Terasoluna.Windows.ViewModel.Validation;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.A01.Common;
 
 namespace V01.ELDAREX.FR.A01.View
@@ -230,6 +231,7 @@ namespace V01.ELDAREX.FR.A01.View
             this.ViewData.HasseiKirokuDate = System.DateTime.Today.ToString( "yyyy/MM/dd" );
             this.ViewData.SaimushaRiyoshaNo = settingsAdapter.Data.SeikyuShaBangou;
             this.a01G100ViewDataBindingSource.DataSource = this.ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.saikenJohoListBindingSource1.DataMember = string.Empty; this.saikenJohoListBindingSource1.DataSource = this.ViewData.SaikenJohoList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.saikenJohoListBindingSource1; } // Mono: DataMember を親の BindingSource 越しにたどらない
             this.ViewData.SaikenJohoList.AddNew();
         }
 
@@ -253,6 +255,7 @@ namespace V01.ELDAREX.FR.A01.View
                         if ( MessageNotifier.ShowConfirmMessage( InfoMessgaes.I0005 ) )
                         {
                             // 一括請求ファイルを開く
+                            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                             Process.Start( this.ViewData.FileSyutsuryokuSaki );
                         }
                     }

@@ -11,8 +11,13 @@ using Terasoluna.Windows.ViewModel.Validation;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.A01.Common;
 using V01.ELDAREX.FR.A01.ViewData;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.Controls;
+using V03.ELDAREX.FR.Controls;
+using PAssistForm = V01.ELDAREX.FR.Controls.PAssistForm;
+using PAssistComboBox = ELDAREX.FR.Controls.PAssistComboBox;
+using PAssistDataGridViewComboColumn = ELDAREX.FR.Controls.PAssistDataGridViewComboColumn;
+using PAssistDataGridViewDecimalColumn = ELDAREX.FR.Controls.PAssistDataGridViewDecimalColumn;
 using V01.ELDAREX.FR.Controls.Utils;
 using V01.ELDAREX.FR.Properties;
 
@@ -379,6 +384,7 @@ namespace V01.ELDAREX.FR.A01.View
                     && MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0005))
                 {
                     // ファイル出力後、出力ファイルを開く。
+                    if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                     System.Diagnostics.Process.Start(ViewData.FileSyutsuryokuSaki);
                 }
             }
@@ -419,6 +425,7 @@ namespace V01.ELDAREX.FR.A01.View
 
             // ビューデータのバインド
             this.a01G300ViewDataBindingSource.DataSource = this.ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.saikenJohoListBindingSource.DataMember = string.Empty; this.saikenJohoListBindingSource.DataSource = this.ViewData.SaikenJohoList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.saikenJohoListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
         }
 
         /// <summary>

@@ -19,8 +19,11 @@ using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V01.ELDAREX.FR.B01.Common;
 using V01.ELDAREX.FR.B01.ViewData;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.Controls;
+using V03.ELDAREX.FR.Controls;
+using PAssistForm = V01.ELDAREX.FR.Controls.PAssistForm;
+using PAssistDataGridViewComboColumn = ELDAREX.FR.Controls.PAssistDataGridViewComboColumn;
 using V01.ELDAREX.FR.Controls.Utils;
 using V01.ELDAREX.FR.Properties;
 
@@ -104,6 +107,7 @@ namespace V01.ELDAREX.FR.B01.View
 
             // BindingSourceのデータソースを設定する。
             b01G200ViewDataBindingSource.DataSource = ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataListBindingSource.DataMember = string.Empty; this.dataListBindingSource.DataSource = this.ViewData.DataList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.dataListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
 
             // 空行を表示
             ViewData.DataList.AddNew();
@@ -345,6 +349,7 @@ namespace V01.ELDAREX.FR.B01.View
                                     InfoMessgaes.I0011))
             {
                 //出力先フォルダを開く
+                if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                 System.Diagnostics.Process.Start(Path.GetDirectoryName(dstFilePath));
             }
 

@@ -245,6 +245,7 @@ namespace V01.ELDAREX.FR.Z01.View
             this.SonotaToolStripMenuItem2.Name = "SonotaToolStripMenuItem2";
             this.SonotaToolStripMenuItem2.Size = new System.Drawing.Size(74, 22);
             this.SonotaToolStripMenuItem2.Text = "その他(&Z)";
+            this.SonotaToolStripMenuItem2.DropDownItems.Add("ライセンス登録(&R)", null, new System.EventHandler(this.licenseToolStripMenuItem_Click));
             // 
             // SystemToolStripMenuItem
             // 
@@ -451,7 +452,7 @@ namespace V01.ELDAREX.FR.Z01.View
             // 
             // Z01_G100ViewDataBindingSource
             // 
-            this.Z01_G100ViewDataBindingSource.DataSource = typeof(V01.ELDAREX.FR.Z01.ViewData.Z01_G100ViewData);
+            this.Z01_G100ViewDataBindingSource.DataSource = typeof(V03.ELDAREX.FR.Z01.ViewData.Z01_G100ViewData);
             // 
             // Z01_G100View
             // 
