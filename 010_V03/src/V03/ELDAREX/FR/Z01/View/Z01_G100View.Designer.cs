@@ -202,7 +202,8 @@ namespace V03.ELDAREX.FR.Z01.View
             this.SystemToolStripMenuItem,
             this.VersionToolStripMenuItem,
             this.LicenseListToolStripMenuItem,
-            this.設定情報管理ToolStripMenuItem});
+            this.設定情報管理ToolStripMenuItem,
+            new System.Windows.Forms.ToolStripMenuItem("ライセンス登録(&L)", null, this.licenseToolStripMenuItem_Click, "licenseToolStripMenuItem")});
             this.SonotaToolStripMenuItem2.Name = "SonotaToolStripMenuItem2";
             this.SonotaToolStripMenuItem2.Size = new System.Drawing.Size(74, 22);
             this.SonotaToolStripMenuItem2.Text = "その他(&Z)";

@@ -9,7 +9,6 @@ using Terasoluna.Windows.Forms.MessageNotification;
 using Terasoluna.Windows.ViewModel.Validation;
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V03.ELDAREX.FR.Common.Controller;
 using V03.ELDAREX.FR.Common.Messages;
 using V03.ELDAREX.FR.Controls;
 using V03.ELDAREX.FR.Controls.Utils;
@@ -1033,6 +1032,7 @@ namespace V03.ELDAREX.FR.Z01.View
                     if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0052))
                     {
                         ///エクスプローラ表示
+                        if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダを Process.Start で開けない（Win32Exception）
                         Process.Start(settingsAdapter.Data.FileShutsuryokuSaki);
                     }
                 }
@@ -1103,6 +1103,7 @@ namespace V03.ELDAREX.FR.Z01.View
                     if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0052))
                     {
                         ///エクスプローラ表示
+                        if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダを Process.Start で開けない（Win32Exception）
                         Process.Start(settingsAdapter.Data.FileShutsuryokuSaki);
                     }
                 }
