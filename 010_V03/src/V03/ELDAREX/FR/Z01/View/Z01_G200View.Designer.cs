@@ -213,6 +213,8 @@ namespace V03.ELDAREX.FR.Z01.View
             // 
             // seikyuShaBangouTextBox
             // 
+            // Mono の Binding は追加時に Validating を受けるため、0埋めのハンドラを先に登録する
+            this.seikyuShaBangouTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.seikyuShaBangouTextBox_Validating);
             this.seikyuShaBangouTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.z01G200ViewDataBindingSource, "SeikyuShaBangou", true));
             this.errorProvider.SetIconPadding(this.seikyuShaBangouTextBox, -20);
             this.seikyuShaBangouTextBox.ImeMode = System.Windows.Forms.ImeMode.Disable;
@@ -221,7 +223,6 @@ namespace V03.ELDAREX.FR.Z01.View
             this.seikyuShaBangouTextBox.Name = "seikyuShaBangouTextBox";
             this.seikyuShaBangouTextBox.Size = new System.Drawing.Size(100, 19);
             this.seikyuShaBangouTextBox.TabIndex = 3;
-            this.seikyuShaBangouTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.seikyuShaBangouTextBox_Validating);
             // 
             // seikyuShaBangouPanel
             // 
