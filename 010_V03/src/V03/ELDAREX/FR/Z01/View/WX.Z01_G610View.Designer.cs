@@ -391,6 +391,7 @@ namespace V03.ELDAREX.FR.Z01.View
             this.formForwarder_Z01_G630.ForwardFormClosed += new System.EventHandler<Terasoluna.Windows.Forms.FormForward.ForwardFormClosedEventArgs>(this.formForwarder_Z01_G620_G630_View_ForwardFormClosed);
             this.formForwarder_Z01_G630.ReturnFormName = "Z01_G610View";
             this.formForwarder_Z01_G630.ReturnScreenID = "V03_Z01_G610View";
+            this.formForwarder_Z01_G630.TargetControl = this;
             // 
             // formForwarder_Z01_G620
             // 
@@ -398,6 +399,7 @@ namespace V03.ELDAREX.FR.Z01.View
             this.formForwarder_Z01_G620.ForwardFormClosed += new System.EventHandler<Terasoluna.Windows.Forms.FormForward.ForwardFormClosedEventArgs>(this.formForwarder_Z01_G620_G630_View_ForwardFormClosed);
             this.formForwarder_Z01_G620.ReturnFormName = "Z01_G610View";
             this.formForwarder_Z01_G620.ReturnScreenID = "V03_Z01_G610View";
+            this.formForwarder_Z01_G620.TargetControl = this;
             // 
             // z01_G610ViewDataBindingSource
             // 
