@@ -80,6 +80,12 @@ namespace CsvFormat.BizLogic
                     strSetRecord.Append(Z01Util.GetCsvField(Z01Util.FS, input.TitleGyouUmu ? CommonCode.TITLEGYOUUMU_ARI : CommonCode.TITLEGYOUUMU_NASHI));
                     sw.WriteLine(strSetRecord);
 
+                    // 種別コード（管理項目：画面には表示しない）
+                    CsvFormatNestedDto shubetuCode = new CsvFormatNestedDto();
+                    shubetuCode.komokuchi = input.CSVFormatFileSyubetsuCode.Equals(CommonCode.CSVFORMATFILESYUBETSUCODE_HASSEI_JYOTO_SEIKYU_KEKKA)
+                        ? KomokuCode.HASSEIJYOTOSEIKYUKEKKAKOMOKUCODE_SHUBETU_CODE : KomokuCode.TSUUCHIKOMOKUCODE_SHUBETU_CODE;
+                    sw.WriteLine(GetLineExist(shubetuCode, CommonCode.CSVDATAKBN_DATA_RECORD, input.CSVFormatFileSyubetsuCode));
+
                     foreach (CsvFormatNestedDto dto in input.FormatJohoList1)
                     {
                         //項目数までのデータを出力（ヘッダレコード無のためデータレコードのみ）

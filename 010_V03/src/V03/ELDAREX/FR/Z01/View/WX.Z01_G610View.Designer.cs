@@ -89,7 +89,7 @@ namespace V03.ELDAREX.FR.Z01.View
             this.commonSettingsgroupBox.Controls.Add(this.mainFlowLayoutPanel);
             this.commonSettingsgroupBox.Location = new System.Drawing.Point(3, 3);
             this.commonSettingsgroupBox.Name = "commonSettingsgroupBox";
-            this.commonSettingsgroupBox.Size = new System.Drawing.Size(659, 98);
+            this.commonSettingsgroupBox.Size = new System.Drawing.Size(659, 210);
             this.commonSettingsgroupBox.TabIndex = 0;
             this.commonSettingsgroupBox.TabStop = false;
             this.commonSettingsgroupBox.Text = "共通設定";
@@ -98,9 +98,10 @@ namespace V03.ELDAREX.FR.Z01.View
             // 
             this.mainFlowLayoutPanel.Controls.Add(this.commonflowLayoutPanel);
             this.mainFlowLayoutPanel.Controls.Add(this.ShutsuryokuCSVFormatSettingflowLayoutPanel);
+            this.mainFlowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.mainFlowLayoutPanel.Location = new System.Drawing.Point(7, 16);
             this.mainFlowLayoutPanel.Name = "mainFlowLayoutPanel";
-            this.mainFlowLayoutPanel.Size = new System.Drawing.Size(646, 79);
+            this.mainFlowLayoutPanel.Size = new System.Drawing.Size(646, 190);
             this.mainFlowLayoutPanel.TabIndex = 2;
             // 
             // commonflowLayoutPanel
@@ -114,7 +115,7 @@ namespace V03.ELDAREX.FR.Z01.View
             this.commonflowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.commonflowLayoutPanel.Location = new System.Drawing.Point(3, 3);
             this.commonflowLayoutPanel.Name = "commonflowLayoutPanel";
-            this.commonflowLayoutPanel.Size = new System.Drawing.Size(549, 55);
+            this.commonflowLayoutPanel.Size = new System.Drawing.Size(549, 115);
             this.commonflowLayoutPanel.TabIndex = 0;
             // 
             // seikyuShaBangouSanshouMotoPanel
@@ -217,7 +218,7 @@ namespace V03.ELDAREX.FR.Z01.View
             this.ShutsuryokuCSVFormatSettingflowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.ShutsuryokuCSVFormatSettingflowLayoutPanel.Location = new System.Drawing.Point(558, 3);
             this.ShutsuryokuCSVFormatSettingflowLayoutPanel.Name = "ShutsuryokuCSVFormatSettingflowLayoutPanel";
-            this.ShutsuryokuCSVFormatSettingflowLayoutPanel.Size = new System.Drawing.Size(345, 55);
+            this.ShutsuryokuCSVFormatSettingflowLayoutPanel.Size = new System.Drawing.Size(360, 62);
             this.ShutsuryokuCSVFormatSettingflowLayoutPanel.TabIndex = 3;
             // 
             // IkkatsuSeikyuuKekkaPanel
@@ -291,7 +292,7 @@ namespace V03.ELDAREX.FR.Z01.View
             // ShutsuryokuKeishikiGroupBox
             // 
             this.ShutsuryokuKeishikiGroupBox.Controls.Add(this.flowLayoutPanel1);
-            this.ShutsuryokuKeishikiGroupBox.Location = new System.Drawing.Point(3, 107);
+            this.ShutsuryokuKeishikiGroupBox.Location = new System.Drawing.Point(3, 219);
             this.ShutsuryokuKeishikiGroupBox.Name = "ShutsuryokuKeishikiGroupBox";
             this.ShutsuryokuKeishikiGroupBox.Size = new System.Drawing.Size(658, 45);
             this.ShutsuryokuKeishikiGroupBox.TabIndex = 1;
@@ -306,7 +307,7 @@ namespace V03.ELDAREX.FR.Z01.View
             this.flowLayoutPanel1.Location = new System.Drawing.Point(8, 15);
             this.flowLayoutPanel1.Margin = new System.Windows.Forms.Padding(0);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            this.flowLayoutPanel1.Size = new System.Drawing.Size(241, 29);
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(360, 29);
             this.flowLayoutPanel1.TabIndex = 9;
             // 
             // panel3
@@ -417,7 +418,7 @@ namespace V03.ELDAREX.FR.Z01.View
             // Z01_G610View
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(666, 162);
+            this.ClientSize = new System.Drawing.Size(666, 274);
             this.Controls.Add(this.commonSettingsgroupBox);
             this.Controls.Add(this.ShutsuryokuKeishikiGroupBox);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

@@ -379,7 +379,7 @@ namespace V03.ELDAREX.FR.Z01.View
 			// Z01_G510View
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			this.ClientSize = new System.Drawing.Size(460, 300);
+			this.ClientSize = new System.Drawing.Size(450, 336);
 			this.Controls.Add(this.mainFlowLayoutPanel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.MaximizeBox = false;

@@ -114,6 +114,7 @@ namespace V03.ELDAREX.FR.Z01.View
 
             this.formatJohoList1PAssistDataGridView.AutoGenerateColumns = false;
             this.z01G520ViewDataBindingSource.DataSource = this.ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.formatJohoList1BindingSource.DataMember = this.formatJohoList2BindingSource.DataMember = string.Empty; this.formatJohoList1BindingSource.DataSource = this.ViewData.FormatJohoList1; this.formatJohoList2BindingSource.DataSource = this.ViewData.FormatJohoList2; this.formatJohoList1PAssistDataGridView.DataSource = this.formatJohoList2PAssistDataGridView.DataSource = null; this.formatJohoList1PAssistDataGridView.DataSource = this.formatJohoList1BindingSource; this.formatJohoList2PAssistDataGridView.DataSource = this.formatJohoList2BindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
 
             try
             {
@@ -121,16 +122,16 @@ namespace V03.ELDAREX.FR.Z01.View
                 EventProcessResult result = eventProcessWorker_Z01G520E01.RunWorker();
                 if (!result.IsSuccess)
                 {
-                    this.DialogResult = DialogResult.Cancel;
                     closeCheck = true;
+                    this.DialogResult = DialogResult.Cancel;
                     this.Close();
                     return;
                 }
             }
             catch (Exception ex)
             {
-                this.DialogResult = DialogResult.Cancel;
                 closeCheck = true;
+                this.DialogResult = DialogResult.Cancel;
                 //想定外の場合、画面を閉じて例外を再送出する。
                 this.Close();
                 throw ex;
@@ -139,6 +140,7 @@ namespace V03.ELDAREX.FR.Z01.View
             this.ViewData.ViewHeaderRecordUmu = CommonCodeUtils.GetHeaderRecordUmu(this.ViewData.HeaderRecordUmu, string.Empty);
             this.ViewData.ViewTaisyouFile = CommonCodeUtils.GetCSVFormatName(this.ViewData.CSVFormatFileSyubetsuCode, string.Empty);
             this.ViewData.TaisyouFile = this.ViewData.CSVFormatFileSyubetsuCode;
+            this.z01G520ViewDataBindingSource.ResetBindings(false); // スタンドインのViewDataは変更を画面に知らせない
 
             //利用者情報保管有無ラジオボタン「自動設定しない」チェック
             this.riyoshaJohoHokanUmu1ElseRadioButton.Checked = !this.riyoshaJohoHokanUmu1RadioButton.Checked;
@@ -338,8 +340,8 @@ namespace V03.ELDAREX.FR.Z01.View
             {
                 // 保存完了時、保存済メッセージを表示し、確定押下
                 MessageNotifier.ShowInformationMessage(this, InfoMessgaes.I0015);
-                this.DialogResult = DialogResult.OK;
                 closeCheck = true;
+                this.DialogResult = DialogResult.OK;
                 this.Close();
                 
             }

@@ -85,6 +85,7 @@ namespace V03.ELDAREX.FR.Z01.View
 			pAssistDataGridView1.AutoGenerateColumns = false;
 			//ViewDataを各コントロールのデータソースに設定
 			this.z01_G530ViewDataBindingSource.DataSource = ViewData;
+			if (System.Type.GetType("Mono.Runtime") != null) { this.formatJohoList1BindingSource.DataMember = string.Empty; this.formatJohoList1BindingSource.DataSource = this.ViewData.FormatJohoList1; this.pAssistDataGridView1.DataSource = null; this.pAssistDataGridView1.DataSource = this.formatJohoList1BindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
 			//テキストファイル名を初期化
 			ViewData.TaisyouFile = ViewData.CSVFormatFileSyubetsuCode;
 
@@ -95,8 +96,8 @@ namespace V03.ELDAREX.FR.Z01.View
 			    // リターンコード＝異常の場合、画面をクローズする
 				if (!z01_G530E01EventResult.IsSuccess)
 				{
-					this.DialogResult = DialogResult.Cancel;
 					this.closeCheck = true;
+					this.DialogResult = DialogResult.Cancel;
 					this.Close();
 					return;
 				}
@@ -104,8 +105,8 @@ namespace V03.ELDAREX.FR.Z01.View
 			catch (System.Exception ex)
 			{
 			    // そうではない場合は、画面をクローズして再スローする
-				this.DialogResult = DialogResult.Cancel;
 				this.closeCheck = true;
+				this.DialogResult = DialogResult.Cancel;
 			    this.Close();	
 				throw ex;
 			}
@@ -114,6 +115,7 @@ namespace V03.ELDAREX.FR.Z01.View
 			ViewData.ViewHeaderRecordUmu = CommonCodeUtils.GetHeaderRecordUmu(ViewData.HeaderRecordUmu, string.Empty);
 			//対象ファイル
 			ViewData.ViewTaisyouFile = CommonCodeUtils.GetCSVFormatName(ViewData.CSVFormatFileSyubetsuCode, string.Empty);
+			this.z01_G530ViewDataBindingSource.ResetBindings(false); // スタンドインのViewDataは変更を画面に知らせない
 
 			//利用者情報補完（指定口座情報）自動入力有無_１
 			this.riyoshaJohoHokanUmu1ElseRadioButton.Checked = !this.riyoshaJohoHokanUmu1RadioButton.Checked;
@@ -304,8 +306,8 @@ namespace V03.ELDAREX.FR.Z01.View
 				// 保存完了メッセージを表示する
 				MessageNotifier.ShowInformationMessage(this, InfoMessgaes.I0015);
 				//保存ボタンが押下された際は、変更有無にかかわらず親画面に戻る
-				this.DialogResult = System.Windows.Forms.DialogResult.OK;
 				this.closeCheck = true;
+				this.DialogResult = System.Windows.Forms.DialogResult.OK;
 				this.Close();
 			}
 			// 項目番号格納ハッシュテーブル破棄

@@ -52,20 +52,21 @@ namespace V03.ELDAREX.FR.Z01.View
         private void Z01_G620View_Load(object sender, EventArgs e)
         {
             this.z01G620ViewDataBindingSource.DataSource = this.ViewData;
-            this.formatJohoList1BindingSource.DataSource = this.ViewData.FormatJohoList1;
-            this.formatJohoList2BindingSource.DataSource = this.ViewData.FormatJohoList2;
-            this.formatJohoList3BindingSource.DataSource = this.ViewData.FormatJohoList3;
-            this.formatJohoList4BindingSource.DataSource = this.ViewData.FormatJohoList4;
 
             // ビジネスロジックを呼出して画面項目を表示します。
             EventProcessResult result = eventProcessWorker_Z01G620E01.RunWorker();
             if (!result.IsSuccess)
             {
-                this.DialogResult = DialogResult.Cancel;
                 closeCheck = true;
+                this.DialogResult = DialogResult.Cancel;
                 this.Close();
                 return;
             }
+            // 読み込んだフォーマット情報を一覧に表示
+            this.formatJohoList1BindingSource.DataSource = this.ViewData.FormatJohoList1;
+            this.formatJohoList2BindingSource.DataSource = this.ViewData.FormatJohoList2;
+            this.formatJohoList3BindingSource.DataSource = this.ViewData.FormatJohoList3;
+            this.formatJohoList4BindingSource.DataSource = this.ViewData.FormatJohoList4;
             // ヘッダ有無、対象ファイルの表示
             this.ViewData.ViewHeaderRecordUmu = CommonCodeUtils.GetHeaderRecordUmu(this.ViewData.HeaderRecordUmu, string.Empty);
             this.ViewData.TaisyouFile = CommonCodeUtils.GetCSVFormatName(this.ViewData.CSVFormatFileSyubetsuCode, string.Empty);
@@ -112,8 +113,8 @@ namespace V03.ELDAREX.FR.Z01.View
             {
                 // 保存完了時、保存済メッセージを表示し、確定押下
                 MessageNotifier.ShowInformationMessage(this, InfoMessgaes.I0015);
-                this.DialogResult = DialogResult.OK;
                 closeCheck = true;
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
 

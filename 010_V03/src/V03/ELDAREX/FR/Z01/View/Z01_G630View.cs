@@ -52,18 +52,19 @@ namespace V03.ELDAREX.FR.Z01.View
         private void Z01_G630View_Load(object sender, EventArgs e)
         {
             this.z01G630ViewDataBindingSource.DataSource = this.ViewData;
-            this.formatJohoList1BindingSource.DataSource = this.ViewData.FormatJohoList1;
-            this.formatJohoList2BindingSource.DataSource = this.ViewData.FormatJohoList2;
 
             // ビジネスロジックを呼出して画面項目を表示します。
             EventProcessResult result = eventProcessWorker_Z01G630E01.RunWorker();
             if (!result.IsSuccess)
             {
-                this.DialogResult = DialogResult.Cancel;
                 closeCheck = true;
+                this.DialogResult = DialogResult.Cancel;
                 this.Close();
                 return;
             }
+            // 読み込んだフォーマット情報を一覧に表示
+            this.formatJohoList1BindingSource.DataSource = this.ViewData.FormatJohoList1;
+            this.formatJohoList2BindingSource.DataSource = this.ViewData.FormatJohoList2;
             // ヘッダ有無、対象ファイルの表示
             this.ViewData.ViewHeaderRecordUmu = CommonCodeUtils.GetHeaderRecordUmu(this.ViewData.HeaderRecordUmu, string.Empty);
             this.ViewData.ViewTaisyouFile = CommonCodeUtils.GetCSVFormatName(this.ViewData.CSVFormatFileSyubetsuCode, string.Empty);
@@ -113,8 +114,8 @@ namespace V03.ELDAREX.FR.Z01.View
             {
                 // 保存完了時、保存済メッセージを表示し、確定押下
                 MessageNotifier.ShowInformationMessage(this, InfoMessgaes.I0015);
-                this.DialogResult = DialogResult.OK;
                 closeCheck = true;
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
 
