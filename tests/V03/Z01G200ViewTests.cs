@@ -117,25 +117,35 @@ namespace Tests.V03
         }
 
         [Fact]
-        public void SaveIntoAnUnwritableFolderAnswersE0002AndCancelAsksI0045()
+        public void SaveAnswersE0002IntoAnUnwritableFolderAndI0025WhenItCreatesTheFileAndCancelAsksI0045()
         {
             using (Z01G200Session session = new Z01G200Session())
             {
                 var view = session.OpenSystemSettings();
                 PropertyInfo filePath = typeof(SettingsAdapter).BaseType.GetProperty("FilePath", BindingFlags.Instance | BindingFlags.NonPublic);
                 object before = filePath.GetValue(SettingsAdapter.GetInstance(), null);
-                filePath.SetValue(SettingsAdapter.GetInstance(), "/proc/z01g200test/settings.ini", null);
+                string created = Path.Combine(session.Menu.Dir, "settings.ini");
                 try
                 {
+                    filePath.SetValue(SettingsAdapter.GetInstance(), "/proc/z01g200test/settings.ini", null);
                     session.Messages.Clear();
                     Field<Button>(view, "saveButton").PerformClick();
                     Assert.Equal(new[] { ErrorMessages.E0002 }, Shown(session));
+                    Assert.False(view.IsDisposed);
+
+                    // 設定ファイルが無ければ作成して I0025
+                    filePath.SetValue(SettingsAdapter.GetInstance(), created, null);
+                    session.Messages.Clear();
+                    Field<Button>(view, "saveButton").PerformClick();
+                    Assert.Equal(new[] { InfoMessgaes.I0025 }, Shown(session));
+                    Assert.True(File.Exists(created));
                 }
                 finally
                 {
                     filePath.SetValue(SettingsAdapter.GetInstance(), before, null);
                 }
 
+                view = session.OpenSystemSettings();
                 session.Messages.Clear();
                 session.Menu.Answer = text => false;
                 Field<Button>(view, "cancelButton").PerformClick();
