@@ -7,7 +7,6 @@ using System.Linq;
 using Terasoluna.BizLogic;
 using Terasoluna.ExceptionHandling;
 using VALNOLIX.ELDAREX.FR.Common.Code;
-using VALNOLIX.ELDAREX.FR.Common.Log.Base;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V03.ELDAREX.FR.A01.Common;
 using Eldarex.Fr.ClaimAssignment.Dto;

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using VALNOLIX.ELDAREX.FR.Common.Constant;
 using V03.ELDAREX.FR.Common.Messages;
 using V03.ELDAREX.FR.Z99.Common;
 

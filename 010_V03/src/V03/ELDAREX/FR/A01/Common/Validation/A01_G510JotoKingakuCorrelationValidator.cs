@@ -1,7 +1,6 @@
 using System;
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using V03.ELDAREX.FR.A01.VO;
 using V03.ELDAREX.FR.A01.ViewData;
 using V03.ELDAREX.FR.Common.Messages;
 using V03.ELDAREX.FR.Common.Utils;
