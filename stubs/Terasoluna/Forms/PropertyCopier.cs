@@ -7,12 +7,14 @@ using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using Terasoluna.DataCopy;
+using Terasoluna.Windows.ViewModel;
 using Terasoluna.Windows.ViewModel.Validation;
 
 namespace Terasoluna.Windows.Forms
 {
     /// <summary>
-    /// Copies property values by name, or per the (source, destination) pairs of a mapping.
+    /// Copies property values by name, or per the (source, destination) pairs of a mapping (a key may be a
+    /// property path such as "SaikenJoho.LineNo").
     /// Values of the same type are assigned; strings, numbers, booleans and enums are converted into each
     /// other; lists are refilled element by element and other objects are filled property by property
     /// when the types differ.
@@ -65,18 +67,44 @@ namespace Terasoluna.Windows.Forms
             if (pairs == null)
             {
                 CopySameNamed(source, destination, 0);
-                return;
             }
-            foreach (KeyValuePair<string, string> pair in pairs)
+            else
             {
-                PropertyInfo sourceProperty = FindProperty(source.GetType(), pair.Key);
-                PropertyInfo destinationProperty = FindProperty(destination.GetType(), pair.Value);
-                if (sourceProperty == null || !sourceProperty.CanRead || destinationProperty == null)
+                foreach (KeyValuePair<string, string> pair in pairs)
                 {
-                    continue;
+                    object sourceHolder = source;
+                    object destinationHolder = destination;
+                    PropertyInfo sourceProperty = FindPath(ref sourceHolder, pair.Key);
+                    PropertyInfo destinationProperty = FindPath(ref destinationHolder, pair.Value);
+                    if (sourceProperty == null || !sourceProperty.CanRead || destinationProperty == null)
+                    {
+                        continue;
+                    }
+                    CopyValue(destinationHolder, destinationProperty, sourceProperty.GetValue(sourceHolder, null), 0);
                 }
-                CopyValue(destination, destinationProperty, sourceProperty.GetValue(source, null), 0);
             }
+
+            // Data binding shows the copied values (the framework's ViewData proxies tell it of each set).
+            ViewDataBase viewData = destination as ViewDataBase;
+            if (viewData != null)
+            {
+                viewData.RaisePropertyChanged(null);
+            }
+        }
+
+        /// <summary>
+        /// A mapping key that is a property path ("SaikenJoho.LineNo"): the last property, and in
+        /// <paramref name="holder"/> the object holding it (null when a step on the way is null).
+        /// </summary>
+        private static PropertyInfo FindPath(ref object holder, string path)
+        {
+            string[] names = (path ?? string.Empty).Split('.');
+            for (int i = 0; i < names.Length - 1 && holder != null; i++)
+            {
+                PropertyInfo step = FindProperty(holder.GetType(), names[i]);
+                holder = step == null || !step.CanRead ? null : step.GetValue(holder, null);
+            }
+            return holder == null ? null : FindProperty(holder.GetType(), names[names.Length - 1]);
         }
 
         private static void CopySameNamed(object source, object destination, int depth)

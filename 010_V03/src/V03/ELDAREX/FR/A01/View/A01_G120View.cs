@@ -12,7 +12,6 @@ using Terasoluna.Windows.Forms.MessageNotification;
 using Terasoluna.Windows.ViewModel.Validation;
 using VALNOLIX.ELDAREX.FR.Common.Code;
 using VALNOLIX.ELDAREX.FR.Common.Settings;
-using VALNOLIX.ELDAREX.FR.Common.Utility;
 using V03.ELDAREX.FR.A01.Common;
 using V03.ELDAREX.FR.A01.ViewData;
 using V03.ELDAREX.FR.Common.Messages;

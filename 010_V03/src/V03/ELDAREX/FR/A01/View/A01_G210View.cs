@@ -5,7 +5,6 @@ using VALNOLIX.ELDAREX.FR.Common.Settings;
 using V03.ELDAREX.FR.A01.Common;
 using V03.ELDAREX.FR.A01.ViewData;
 using V03.ELDAREX.FR.Controls.Utils;
-using V03.ELDAREX.FR.Execution;
 using V03.ELDAREX.FR.Properties;
 using Terasoluna.Windows.Forms.FormForward;
 using Terasoluna.Windows.ViewModel.Validation;

@@ -1,0 +1,478 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Terasoluna.Windows.Forms.FormForward;
+using Terasoluna.Windows.Forms.MessageNotification;
+using Terasoluna.Windows.ViewModel.Validation;
+using VALNOLIX.ELDAREX.FR.Common.Settings;
+using V03.ELDAREX.FR.A01.Common;
+using V03.ELDAREX.FR.A01.ViewData;
+using V03.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Controls;
+using V03.ELDAREX.FR.Controls.Utils;
+using V03.ELDAREX.FR.Properties;
+
+namespace V03.ELDAREX.FR.A01.View
+{
+    /// <summary>
+    /// 発生記録（債務者）請求作成の画面です。
+    /// </summary>
+    [ScreenId("V03_A01_G100View")]
+    public partial class A01_G100View : PAssistForm
+    {
+        private static SettingsAdapter settingsAdapter = SettingsAdapter.GetInstance();
+
+        /// <summary>
+        /// 発生記録（債務者）請求作成画面のViewModelです。
+        /// </summary>
+        public A01_G100ViewData ViewData { get; set; }
+
+        /// <summary>
+        /// DataGirdView選択保持管理。
+        /// </summary>
+        private PAssistDataGridViewSelStateManager SelStateManager { get; set; }
+
+        /// <summary>
+        /// コンストラクタです。
+        /// </summary>
+        public A01_G100View()
+        {
+            this.InitializeComponent();
+
+            this.SelStateManager = new PAssistDataGridViewSelStateManager(this, this.dataGridView1, this.eventProcessWorker_A01G100E07);
+
+            //コンテキストメニューの初期化。
+            ControlUtils.ClearControlContextMenu(this);
+
+            this.Icon = Resources.PackageAssist;
+        }
+
+        //------------------
+        // イベントハンドラ
+        //------------------
+
+        /// <summary>
+        /// A01_G100の初期表示を行います。
+        /// </summary>
+        /// <param name="sender">イベント発行元</param>
+        /// <param name="e">イベント引数</param>
+        private void A01_G100ViewData_Load(object sender, EventArgs e)
+        {
+            this.dataGridView1.MaxRowCount = AppSettingsAdapter.GetInstance().Data.SeikyuMaxRow;
+            this.dataGridView1.AutoGenerateColumns = false;
+
+            //水平方向の固定
+            this.yomikomiNoDataGridViewTextBoxColumn.Frozen = true;
+
+            //DropDownListの初期設定
+            this.saimushaKozaSbtCd.SetComboItems(ComboBoxMaker.GetKozaSbtCdListItem(settingsAdapter.Data.KouzaShubetsuKubun));
+
+            this.saikenshaKozaSbtCdDataGridViewComboColumn.SetComboItems(ComboBoxMaker.GetKozaSbtCdListItem(settingsAdapter.Data.KouzaShubetsuKubun));
+
+            this.jotoSeigenUmuFlagDataGridViewComboColumn.SetComboItems(ComboBoxMaker.GetJotoSeigenUmuFlagListItem());
+
+            // Viewデータ初期化
+            this.Clear();
+
+            this.Activate();
+        }
+
+        /// <summary>
+        /// 一括請求ファイル読込ボタンをクリック時のイベント
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void seikyuFileLoadButton_Click(object sender, EventArgs e)
+        {
+            this.openFileDialog_fixedWidthFile.InitialDirectory = settingsAdapter.Data.FileShutsuryokuSaki;
+
+            if (this.openFileDialog_fixedWidthFile.ShowDialog() == DialogResult.OK &&
+                MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0006))
+            {
+                // ファイルの存在をチェック
+                if (!File.Exists(this.openFileDialog_fixedWidthFile.FileName))
+                {
+                    MessageNotifier.ShowErrorMessage(WarnMessages.W0001);
+                    return;
+                }
+
+                this.Clear();
+
+                // ファイルサイズの取得
+                Int64 fileSize = (new FileInfo(this.openFileDialog_fixedWidthFile.FileName)).Length;
+
+                var maxSize = AppSettingsAdapter.GetInstance().Data.SeikyuFileMaxSize;
+
+                // ファイルサイズチェック
+                if (maxSize < fileSize)
+                {
+                    MessageNotifier.ShowErrorMessage(WarnMessages.W0012);
+                    return;
+                }
+
+                try
+                {
+                    this.Cursor = Cursors.WaitCursor;
+
+                    // 格納ファイル名の格納
+                    this.ViewData.TmpFileName = this.openFileDialog_fixedWidthFile.FileName;
+
+                    // 取込処理
+                    var isSeikyuSuccess = false;
+
+                    //行追加で発火するValueNeededイベント抑止。
+                    using (var listChangeUsableScope = this.dataGridView1.GetUsableListChanged())
+                    {
+                        var result = this.eventProcessWorker_A01G100E02.RunWorker();
+                        isSeikyuSuccess = result != null && result.IsSuccess;
+                    }
+
+                    // 取込に成功した場合
+                    if (isSeikyuSuccess)
+                    {
+                        MessageNotifier.ShowInformationMessage(InfoMessgaes.I0007);
+                    }
+                }
+                finally
+                {
+                    this.Cursor = Cursors.Default;
+                }
+            }
+        }
+
+        /// <summary>
+        /// CSV読込ボタンをクリック時のイベント
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void CsvLoadButton_Click(object sender, EventArgs e)
+        {
+            this.openFileDialog_csvFile.InitialDirectory = settingsAdapter.Data.FileShutsuryokuSaki;
+            if (this.openFileDialog_csvFile.ShowDialog() == DialogResult.OK &&
+                MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0008))
+            {
+                // ファイルの存在をチェック
+                if (!File.Exists(this.openFileDialog_csvFile.FileName))
+                {
+                    MessageNotifier.ShowErrorMessage(WarnMessages.W0001);
+                    return;
+                }
+
+                this.Clear();
+
+                // ファイルサイズの取得
+                Int64 fileSize = (new FileInfo(this.openFileDialog_csvFile.FileName)).Length;
+
+                var maxSize = AppSettingsAdapter.GetInstance().Data.SeikyuCsvFileMaxSize;
+
+                // ファイルサイズチェック
+                if (maxSize < fileSize)
+                {
+                    MessageNotifier.ShowErrorMessage(WarnMessages.W0012);
+                    return;
+                }
+
+                try
+                {
+                    this.Cursor = Cursors.WaitCursor;
+
+                    // 格納ファイル名の格納
+                    this.ViewData.TmpFileName = this.openFileDialog_csvFile.FileName;
+
+                    // 取込処理
+                    var isSeikyuSuccess = false;
+
+                    //行追加で発火するValueNeededイベント抑止。
+                    using (var listChangeUsableScope = this.dataGridView1.GetUsableListChanged())
+                    {
+                        var result = this.eventProcessWorker_A01G100E03.RunWorker();
+                        isSeikyuSuccess = result != null && result.IsSuccess;
+                    }
+
+                    // 取込に成功した場合
+                    if (isSeikyuSuccess)
+                    {
+                        MessageNotifier.ShowInformationMessage(InfoMessgaes.I0009);
+                    }
+                }
+                finally
+                {
+                    this.Cursor = Cursors.Default;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 総合振込データ読込ボタンをクリック時のイベント
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void SogoFurikomiLoadButton_Click(object sender, EventArgs e)
+        {
+            this.formForwarder_A01_G120View.Forward();
+        }
+
+        /// <summary>
+        /// 総合振込データ読込画面から戻った時のイベント
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void formForwarder_A01_G120View_ForwardFormClosed(object sender, ForwardFormClosedEventArgs e)
+        {
+            // 読込実行で閉じられた場合
+            if (e.DialogResult == DialogResult.OK)
+            {
+                // 総合振込データ読込画面で指定した値を引き継いで画面情報をクリアする
+                var sogoFurikomi = this.ViewData;
+                this.Clear();
+                this.ViewData.SogoFurikomiTorikumibiWariatesakiKbn = sogoFurikomi.SogoFurikomiTorikumibiWariatesakiKbn;
+                this.ViewData.SogoFurikomiShiharaiHasseiDate = sogoFurikomi.SogoFurikomiShiharaiHasseiDate;
+                this.ViewData.SogoFurikomiJotoSeigenUmuFlag = sogoFurikomi.SogoFurikomiJotoSeigenUmuFlag;
+                this.ViewData.SogoFurikomiFileName = sogoFurikomi.SogoFurikomiFileName;
+
+                try
+                {
+                    this.Cursor = Cursors.WaitCursor;
+
+                    //行追加で発火するValueNeededイベント抑止。
+                    using (var listChangeUsableScope = this.dataGridView1.GetUsableListChanged())
+                    {
+                        // 取込処理
+                        this.eventProcessWorker_SogoFurikomi.RunWorker();
+                    }
+                }
+                finally
+                {
+                    this.Cursor = Cursors.Default;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 画面情報をクリアします。
+        /// </summary>
+        private void Clear()
+        {
+            this.ViewData = ValidatableViewDataManager.CreateViewData<A01_G100ViewData>();
+            // 発生記録日付に現在日を設定
+            this.ViewData.HasseiKirokuDate = System.DateTime.Today.ToString("yyyy/MM/dd");
+            this.ViewData.SaimushaRiyoshaNo = settingsAdapter.Data.SeikyuShaBangou;
+            this.a01G100ViewDataBindingSource.DataSource = this.ViewData;
+            this.saikenJohoListBindingSource1.DataSource = this.ViewData.SaikenJohoList;
+            this.ViewData.SaikenJohoList.AddNew();
+        }
+
+        /// <summary>
+        /// 一括請求ファイル作成をクリック時のイベント
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void IkkatsuSeikyuFileCreateButton_Click(object sender, EventArgs e)
+        {
+            if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0002))
+            {
+                try
+                {
+                    this.Cursor = Cursors.WaitCursor;
+
+                    var result = this.eventProcessWorker_A01G100E07.RunWorker();
+
+                    if (result.IsSuccess)
+                    {
+                        if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0005))
+                        {
+                            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダを Process.Start で開けない（Win32Exception）
+                            // 一括請求ファイルを開く
+                            Process.Start(this.ViewData.FileSyutsuryokuSaki);
+                        }
+                    }
+                }
+                finally
+                {
+                    this.Cursor = Cursors.Default;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 口座呼出ボタンをクリック時のイベント
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void CompanyBankAccountJohoCallButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+
+                this.formForwarder_B01_G210View.Forward();
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// 詳細ボタンをクリック時のイベント
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == this.detailButton.Index &&
+                e.RowIndex >= 0)
+            {
+                //値をセット
+                this.ViewData.SaikenJoho.LineNo = (e.RowIndex + 1).ToString();
+                this.ViewData.SaikenJoho.YomikomiNo = (this.dataGridView1.Rows[e.RowIndex].Cells[this.yomikomiNoDataGridViewTextBoxColumn.Index].Value) as string;
+                this.ViewData.SaikenJoho.SaikenshaRiyoshaNo = (this.dataGridView1.Rows[e.RowIndex].Cells[this.saikenshaRiyoshaNoDataGridViewTextBoxColumn.Index].Value) as string;
+                this.ViewData.SaikenJoho.SaikenshaName = (this.dataGridView1.Rows[e.RowIndex].Cells[this.saikenshaNameDataGridViewTextBoxColumn.Index].Value) as string;
+                this.ViewData.SaikenJoho.SaikenshaBankCd = (this.dataGridView1.Rows[e.RowIndex].Cells[this.saikenshaBankCdDataGridViewTextBoxColumn.Index].Value) as string;
+                this.ViewData.SaikenJoho.SaikenshaBranchCd = (this.dataGridView1.Rows[e.RowIndex].Cells[this.saikenshaBranchCdDataGridViewTextBoxColumn.Index].Value) as string;
+                this.ViewData.SaikenJoho.SaikenshaKozaSbtCd = (this.dataGridView1.Rows[e.RowIndex].Cells[this.saikenshaKozaSbtCdDataGridViewComboColumn.Index].Value) as string;
+                this.ViewData.SaikenJoho.SaikenshaKozaNo = (this.dataGridView1.Rows[e.RowIndex].Cells[this.saikenshaKozaNoDataGridViewTextBoxColumn.Index].Value) as string;
+                this.ViewData.SaikenJoho.SaikenKingaku = (this.dataGridView1.Rows[e.RowIndex].Cells[this.saikenKingakuDataGridViewDecimalColumn.Index].Value) as string;
+                this.ViewData.SaikenJoho.ShiharaiKijitsu = (this.dataGridView1.Rows[e.RowIndex].Cells[this.shiharaiKijitsuDataGridViewTextBoxColumn.Index].Value) as string;
+                this.ViewData.SaikenJoho.JotoSeigenUmuFlag = (this.dataGridView1.Rows[e.RowIndex].Cells[this.jotoSeigenUmuFlagDataGridViewComboColumn.Index].Value) as string;
+                this.ViewData.SaikenJoho.IraininRefNo = (this.dataGridView1.Rows[e.RowIndex].Cells[this.iraininRefNoDataGridViewTextBoxColumn.Index].Value) as string;
+
+                this.formForwarder_A01_G110View.Forward();
+            }
+        }
+
+        /// <summary>
+        /// 戻るボタンをクリック時のイベント
+        /// </summary>
+        /// <param name="sender">イベント発行元</param>
+        /// <param name="e">イベント引数</param>
+        private void backButton_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// 画面が閉じる時の処理
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void A01_G100_formClosing(object sender, FormClosingEventArgs e)
+        {
+            // 終了しようとしているか？
+            if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0018) == false)
+            {
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
+        /// 行を追加時のイベントです。
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void dataGridView1_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            SetDataGridViewBackColor();
+        }
+
+        /// <summary>
+        /// 行を削除時のイベントです。
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void dataGridView1_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            SetDataGridViewBackColor();
+        }
+
+        /// <summary>
+        /// 右クリックメニューの行削除を実施した際のイベントです。
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void dataGridView1_DeletedRowsByContextMenu(object sender, EventArgs e)
+        {
+            //データがなくなった場合は1行追加する
+            if (ViewData.SaikenJohoList.Count == 0)
+            {
+                ViewData.SaikenJohoList.AddNew();
+            }
+        }
+
+        /// <summary>
+        /// DataGridViewの背景色を設定します。
+        /// </summary>
+        private void SetDataGridViewBackColor()
+        {
+            //色の設定
+            Color lineColor;
+
+            for (int i = 0; i < this.dataGridView1.RowCount; i++)
+            {
+                //交互に行色を変える
+                if ((i % 2) != 0)
+                {
+                    lineColor = Color.FromArgb(192, 255, 255);
+                }
+                else
+                {
+                    lineColor = Color.FromArgb(255, 255, 255);
+                }
+
+                // 読込Noを除く列の背景色を変更する
+                for (int j = this.yomikomiNoDataGridViewTextBoxColumn.Index + 1; j < this.dataGridView1.ColumnCount; j++)
+                {
+                    this.dataGridView1[j, i].Style.BackColor = lineColor;
+                }
+            }
+        }
+
+        private void dataGridView1_CellEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == this.saikenshaNameDataGridViewTextBoxColumn.Index)
+            {
+                this.dataGridView1.ImeMode = ImeMode.Hiragana;
+            }
+            else
+            {
+                this.dataGridView1.ImeMode = ImeMode.Disable;
+            }
+        }
+
+        private void formForwarder_A01_G110View_ForwardFormClosed(object sender, ForwardFormClosedEventArgs e)
+        {
+            // OKボタンで閉じられた場合
+            if (e.DialogResult == DialogResult.OK)
+            {
+                // 行番号の取得
+                int rowIndex = int.Parse(this.ViewData.SaikenJoho.LineNo) - 1;
+
+                //値をセット
+                this.dataGridView1[this.saikenshaRiyoshaNoDataGridViewTextBoxColumn.Index, rowIndex].Value = this.ViewData.SaikenJoho.SaikenshaRiyoshaNo;
+                this.dataGridView1[this.saikenshaNameDataGridViewTextBoxColumn.Index, rowIndex].Value = this.ViewData.SaikenJoho.SaikenshaName;
+                this.dataGridView1[this.saikenshaBankCdDataGridViewTextBoxColumn.Index, rowIndex].Value = this.ViewData.SaikenJoho.SaikenshaBankCd;
+                this.dataGridView1[this.saikenshaBranchCdDataGridViewTextBoxColumn.Index, rowIndex].Value = this.ViewData.SaikenJoho.SaikenshaBranchCd;
+                this.dataGridView1[this.saikenshaKozaSbtCdDataGridViewComboColumn.Index, rowIndex].Value = this.ViewData.SaikenJoho.SaikenshaKozaSbtCd;
+                this.dataGridView1[this.saikenshaKozaNoDataGridViewTextBoxColumn.Index, rowIndex].Value = this.ViewData.SaikenJoho.SaikenshaKozaNo;
+                this.dataGridView1[this.saikenKingakuDataGridViewDecimalColumn.Index, rowIndex].Value = this.ViewData.SaikenJoho.SaikenKingaku;
+                this.dataGridView1[this.shiharaiKijitsuDataGridViewTextBoxColumn.Index, rowIndex].Value = this.ViewData.SaikenJoho.ShiharaiKijitsu;
+                this.dataGridView1[this.jotoSeigenUmuFlagDataGridViewComboColumn.Index, rowIndex].Value = this.ViewData.SaikenJoho.JotoSeigenUmuFlag;
+                this.dataGridView1[this.iraininRefNoDataGridViewTextBoxColumn.Index, rowIndex].Value = this.ViewData.SaikenJoho.IraininRefNo;
+            }
+        }
+
+        private void formForwarder_B01_G210View_ForwardFormClosed(object sender, ForwardFormClosedEventArgs e)
+        {
+            // OKボタンで閉じられた場合
+            if (e.DialogResult == DialogResult.OK)
+            {
+                if (String.IsNullOrEmpty(this.ViewData.SaimushaKozaSbtCd))
+                {
+                    this.ViewData.SaimushaKozaSbtCd = null;
+                }
+            }
+        }
+    }
+}
