@@ -175,9 +175,10 @@ namespace Tests.V03
         }
 
         [Fact]
-        public void RowIsEditedInA01G110()
+        public void RowIsEditedInA01G110WithATorihikisakiPickedInB01G110()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 session.Open();
                 A01_G100View screen = Open<A01_G100View>(session, "hasseiKirokuSaimuButton");
@@ -190,7 +191,8 @@ namespace Tests.V03
                     A01_G110View g110 = (A01_G110View)form;
                     Assert.Equal(new[] { "2", "000000102", "80,000", "2026/12/15" },
                         new[] { g110.ViewData.LineNo, g110.ViewData.SaikenshaRiyoshaNo, g110.ViewData.SaikenKingaku, g110.ViewData.HasseiKirokuDate });
-                    Field<TextBox>(g110, "saikenshaNameTextBox").Text = "変更後の名前";
+                    OnNextModal(SelectFirstRow);
+                    Field<Button>(g110, "button1").PerformClick();
                     Field<TextBox>(g110, "saikenKingakuTextBox").Text = "90,000";
                     g110.ValidateChildren();
                     Field<Button>(g110, "ExecutionButton").PerformClick();
@@ -198,8 +200,26 @@ namespace Tests.V03
                 typeof(A01_G100View).GetMethod("dataGridView1_CellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(screen, new object[] { grid, new DataGridViewCellEventArgs(0, 1) });
 
-                Assert.Equal("変更後の名前", screen.ViewData.SaikenJohoList[1].SaikenshaName);
-                Assert.Equal("90,000", screen.ViewData.SaikenJohoList[1].SaikenKingaku);
+                var row = screen.ViewData.SaikenJohoList[1];
+                Assert.Equal(new[] { "000000201", "選択した取引先", "0033", "555", "1", "3333333", "90,000", "REF-002" },
+                    new[] { row.SaikenshaRiyoshaNo, row.SaikenshaName, row.SaikenshaBankCd, row.SaikenshaBranchCd, row.SaikenshaKozaSbtCd, row.SaikenshaKozaNo, row.SaikenKingaku, row.IraininRefNo });
+            }
+        }
+
+        [Fact]
+        public void AccountIsCalledFromTheShanaiKozaSelection()
+        {
+            using (Z01G100Session session = new Z01G100Session())
+            using (ShanaiKoza(session))
+            {
+                session.Open();
+                A01_G100View screen = Open<A01_G100View>(session, "hasseiKirokuSaimuButton");
+
+                OnNextModal(SelectFirstRow);
+                Field<Button>(screen, "CompanyBankAccountJohoCallButton").PerformClick();
+
+                Assert.Equal(new[] { "ｼｬﾅｲｺｳｻﾞ", "0044", "666", "2", "4444444" }, new[] { screen.ViewData.SaimushaNameKana,
+                    screen.ViewData.SaimushaBankCd, screen.ViewData.SaimushaBranchCd, screen.ViewData.SaimushaKozaSbtCd, screen.ViewData.SaimushaKozaNo });
             }
         }
 

@@ -147,12 +147,17 @@ namespace Tests.V03
         }
 
         /// <summary>
-        /// 読込CSVフォーマット（選択中の書式番号）に種別ごとのフォーマットファイルを置く（なければ）。Dispose で置いたものを消す。
+        /// 読込CSVフォーマット（選択中の書式番号）に種別ごとのフォーマットファイルを置く。Dispose で元に戻す。
         /// </summary>
         internal static IDisposable InputFormat(Z01G100Session session, string fileName, params string[] lines)
         {
-            string path = Path.Combine(Path.Combine(Path.Combine(session.DataDir, AppSettingsAdapter.GetInstance().Data.CSVYomikomiFormatDirName),
-                SettingsAdapter.GetInstance().Data.YomikomiCSVFormatName), fileName);
+            return DataFile(Path.Combine(Path.Combine(Path.Combine(session.DataDir, AppSettingsAdapter.GetInstance().Data.CSVYomikomiFormatDirName),
+                SettingsAdapter.GetInstance().Data.YomikomiCSVFormatName), fileName), lines);
+        }
+
+        /// <summary>%ProgramData% のデータファイル（取引先・社内口座など）を置く。Dispose で元に戻す。</summary>
+        internal static IDisposable DataFile(string path, params string[] lines)
+        {
             string before = File.Exists(path) ? File.ReadAllText(path, Cp932) : null;
             File.WriteAllText(path, string.Join("\r\n", lines) + "\r\n", Cp932);
             return new Restore(() =>
@@ -166,6 +171,28 @@ namespace Tests.V03
                     File.WriteAllText(path, before, Cp932);
                 }
             });
+        }
+
+        /// <summary>取引先情報（1件）を置く。</summary>
+        internal static IDisposable Torihikisaki(Z01G100Session session)
+        {
+            return DataFile(Path.Combine(session.DataDir, AppSettingsAdapter.GetInstance().Data.TorihikisakiCsvFileName),
+                "71,,,,,,", "000000201,選択した取引先,0033,555,1,3333333,T01");
+        }
+
+        /// <summary>社内口座情報（1件）を置く。</summary>
+        internal static IDisposable ShanaiKoza(Z01G100Session session)
+        {
+            return DataFile(Path.Combine(session.DataDir, AppSettingsAdapter.GetInstance().Data.ShanaikouzaCsvFileName_Ver3),
+                "72,,,,,,,", "000000009,社内口座,ｼｬﾅｲｺｳｻﾞ,0044,666,2,4444444,S01");
+        }
+
+        /// <summary>選択画面（取引先・社内口座）の一覧の1行目を選んで「選択」を押す。</summary>
+        internal static void SelectFirstRow(Form selection)
+        {
+            DataGridView grid = (DataGridView)selection.Controls.Find("dataGridView1", true).Single();
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            ((Button)selection.Controls.Find("selectButton", true).Single()).PerformClick();
         }
 
         /// <summary>読み取り専用で書かれた出力を消せるように戻してから消す。</summary>
