@@ -36,6 +36,7 @@ namespace Tests.V03
         public void RequestFileIsReadIntoTheScreen()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 session.Open();
                 A01_G100View screen = Open<A01_G100View>(session, "hasseiKirokuSaimuButton");
@@ -58,6 +59,7 @@ namespace Tests.V03
         public void RequestFileReadRefusesAMissingATooLargeAndABrokenFile()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 session.Open();
                 A01_G100View screen = Open<A01_G100View>(session, "hasseiKirokuSaimuButton");
@@ -102,6 +104,7 @@ namespace Tests.V03
         public void RequestCsvIsReadThroughTheChosenFormat()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             using (InputFormat(session, AppSettingsAdapter.GetInstance().Data.CSVFormatHasseiSaimushaFileName, SaimuFormat))
             {
                 session.Open();
@@ -136,6 +139,7 @@ namespace Tests.V03
         public void SogoFurikomiFileIsReadThroughA01G120()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 session.Open();
                 A01_G100View screen = Open<A01_G100View>(session, "hasseiKirokuSaimuButton");
@@ -210,6 +214,7 @@ namespace Tests.V03
         public void AccountIsCalledFromTheShanaiKozaSelection()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             using (ShanaiKoza(session))
             {
                 session.Open();
@@ -227,6 +232,7 @@ namespace Tests.V03
         public void CreateAsksI0002AndTheBankCodeOfNoRegisteredKeyAnswersW0003()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 session.Open();
                 A01_G100View screen = Open<A01_G100View>(session, "hasseiKirokuSaimuButton");
@@ -246,6 +252,7 @@ namespace Tests.V03
         public void CreationWritesTheRequestFileAndItsKakuninhyo()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 A01G100E07InputDto input = new A01G100E07InputDto
                 {
@@ -283,6 +290,7 @@ namespace Tests.V03
         public void BackAsksI0018AndNoKeepsTheScreen()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 session.Open();
                 A01_G100View screen = Open<A01_G100View>(session, "hasseiKirokuSaimuButton");

@@ -37,6 +37,7 @@ namespace Tests.V03
         public void RequestFileIsReadAndCreateMeetsTheBankCodeCheck()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 A01_G200View screen = OpenWithRequestFile(session);
 
@@ -58,6 +59,7 @@ namespace Tests.V03
         public void RequestCsvIsReadThroughTheChosenFormat()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             using (InputFormat(session, AppSettingsAdapter.GetInstance().Data.CSVFormatHasseiSaikenshaFileName, SaikenFormat))
             {
                 session.Open();
@@ -109,6 +111,7 @@ namespace Tests.V03
         public void CreationWritesTheRequestFileItsKakuninhyoAndTheCsvCopy()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 SettingsData settings = SettingsAdapter.GetInstance().Data;
                 bool csvBefore = settings.SeikyuFileCsvShutsuryoku;

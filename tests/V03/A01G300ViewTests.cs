@@ -29,6 +29,7 @@ namespace Tests.V03
         public void RequestFileIsReadAndCreateMeetsTheBankCodeCheck()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 session.Open();
                 A01_G300View screen = Open<A01_G300View>(session, "jyoutoKirokuButton");
@@ -57,6 +58,7 @@ namespace Tests.V03
         public void TransferCsvIsReadThroughTheChosenFormat()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             using (InputFormat(session, AppSettingsAdapter.GetInstance().Data.CSVFormatJyotoFileName, "65,0,0,15,0",
                 "1,6501,種別コード,1,", "1,6502,譲渡記録（予定）日,2,", "1,6503,利用者番号,3,", "1,6504,債権者名ｶﾅ,4,", "1,6505,金融機関コード,5,",
                 "1,6506,支店コード,6,", "1,6507,口座種別,7,", "1,6508,口座番号,8,", "1,6509,利用者ID,,", "1,6510,譲渡先利用者番号,9,", "1,6511,譲渡先名,10,",
@@ -107,6 +109,7 @@ namespace Tests.V03
         public void CreationWritesTheRequestFileAndItsKakuninhyo()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 ReceivableStatementInput input = new ReceivableStatementInput
                 {

@@ -38,6 +38,7 @@ namespace Tests.V03
         public void RequestFileWithSeveralJotosakiIsRead()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 A01_G500View screen = OpenWithRequestFile(session, OtherJotosaki);
 
@@ -55,6 +56,7 @@ namespace Tests.V03
         public void RowsWithAnotherHoshoZuihanFlagAnswerW0010()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 A01_G500View screen = OpenWithRequestFile(session, OtherJotosaki.Substring(0, 94) + " " + OtherJotosaki.Substring(95));
 
@@ -96,6 +98,7 @@ namespace Tests.V03
         public void CreationWritesTheRequestFileAndItsKakuninhyo()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (Torihikisaki(session))
             {
                 ClaimAssignmentInputDto input = new ClaimAssignmentInputDto
                 {

@@ -18,13 +18,19 @@ namespace Tests.V03
         private readonly string dir = Path.Combine(Path.GetTempPath(), "a01rule_" + Guid.NewGuid().ToString("N"));
         private readonly string header = Header("11", "20261215", "000000001", "ｻﾝﾌﾟﾙｼｮｳｼﾞ", "0001", "001", "1", "1234567");
 
+        private readonly IDisposable torihikisaki;
+
         public A01RequestFileRuleTests()
         {
             Directory.CreateDirectory(dir);
+            // 読込は取引先情報から取引先名を引く: 正しい取引先情報を置いておく
+            torihikisaki = DataFile(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+                AppSettingsAdapter.GetInstance().Data.DirName), AppSettingsAdapter.GetInstance().Data.TorihikisakiCsvFileName), "71,,,,,,", "000000201,取引先,0033,555,1,3333333,T01");
         }
 
         public void Dispose()
         {
+            torihikisaki.Dispose();
             MessageNotifier.Respond = null;
             Directory.Delete(dir, true);
         }
