@@ -37,6 +37,7 @@ namespace Tests.V03
         public void RequestFileIsReadAndCreateMeetsTheBankCodeCheck()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (SaikenButtonShown())
             using (Torihikisaki(session))
             {
                 A01_G200View screen = OpenWithRequestFile(session);
@@ -59,6 +60,7 @@ namespace Tests.V03
         public void RequestCsvIsReadThroughTheChosenFormat()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (SaikenButtonShown())
             using (Torihikisaki(session))
             using (InputFormat(session, AppSettingsAdapter.GetInstance().Data.CSVFormatHasseiSaikenshaFileName, SaikenFormat))
             {
@@ -86,6 +88,7 @@ namespace Tests.V03
         public void RowIsEditedInA01G210WithATorihikisakiPickedInB01G110()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (SaikenButtonShown())
             using (Torihikisaki(session))
             {
                 A01_G200View screen = OpenWithRequestFile(session);
@@ -111,6 +114,7 @@ namespace Tests.V03
         public void CreationWritesTheRequestFileItsKakuninhyoAndTheCsvCopy()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (SaikenButtonShown())
             using (Torihikisaki(session))
             {
                 SettingsData settings = SettingsAdapter.GetInstance().Data;

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Terasoluna.Windows.Forms;
+using Terasoluna.Windows.Forms.Controls;
 using Terasoluna.Windows.Forms.Events;
 using Terasoluna.Windows.Forms.FormForward;
 using Terasoluna.Windows.Forms.MessageNotification;
@@ -336,6 +337,7 @@ namespace ELDAREX.FR.A01.View
                         if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0005))
                         {
                             // ファイル出力先を開く
+                            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono ではフォルダを開けない
                             Process.Start(this.ViewData.FileSyutsuryokuSaki);
                         }
                     }
@@ -379,6 +381,7 @@ namespace ELDAREX.FR.A01.View
 
             // 画面表示
             this.a01G300ViewDataBindingSource.DataSource = this.ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) { this.saikenJohoListBindingSource.DataMember = string.Empty; this.saikenJohoListBindingSource.DataSource = this.ViewData.SaikenJohoList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.saikenJohoListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
 
         }
 

@@ -12,7 +12,7 @@ using V01.ELDAREX.FR.Controls.Utils;
 using V01.ELDAREX.FR.Properties;
 using System.IO;
 using Terasoluna.Windows.Forms.MessageNotification;
-using V01.ELDAREX.FR.Common.Messages;
+using V03.ELDAREX.FR.Common.Messages;
 using V01.ELDAREX.FR.Controls;
 
 namespace V01.ELDAREX.FR.A01.View
@@ -130,6 +130,7 @@ namespace V01.ELDAREX.FR.A01.View
                     {
                         dir = string.Format("{0}{1}", dir, Path.DirectorySeparatorChar);
                     }
+                    if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダ・ファイルを開けない（Win32Exception）
                     System.Diagnostics.Process.Start(dir);
                 }
             }
