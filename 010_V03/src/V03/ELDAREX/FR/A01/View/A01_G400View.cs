@@ -142,6 +142,7 @@ namespace V03.ELDAREX.FR.A01.View
             }
 
             //出力フォルダを開く
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダを Process.Start で開けない（Win32Exception）
             System.Diagnostics.Process.Start(folderPath);
         }
 
