@@ -40,6 +40,7 @@ namespace V03.ELDAREX.FR.A01.View
         public A01_G120View()
         {
             InitializeComponent();
+            if (System.Type.GetType("Mono.Runtime") != null) { saimushaJohoFlowLayoutPanel.Dock = saikenshaJohoFlowLayoutPanel.Dock = hasseiShiharaiDateFlowLayoutPanel.Dock = jotoSeigenFlowLayoutPanel.Dock = DockStyle.None; } // Mono: AutoSize の GroupBox が Dock=Fill の子とともに伸び続ける
 
             // ViewData初期化
             this.ViewData = ValidatableViewDataManager.CreateViewData<A01_G120ViewData>();
