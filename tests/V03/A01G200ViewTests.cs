@@ -37,6 +37,8 @@ namespace Tests.V03
         public void RequestFileIsReadAndCreateMeetsTheBankCodeCheck()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (SaikenButtonShown())
+            using (Torihikisaki(session))
             {
                 A01_G200View screen = OpenWithRequestFile(session);
 
@@ -58,6 +60,8 @@ namespace Tests.V03
         public void RequestCsvIsReadThroughTheChosenFormat()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (SaikenButtonShown())
+            using (Torihikisaki(session))
             using (InputFormat(session, AppSettingsAdapter.GetInstance().Data.CSVFormatHasseiSaikenshaFileName, SaikenFormat))
             {
                 session.Open();
@@ -84,6 +88,7 @@ namespace Tests.V03
         public void RowIsEditedInA01G210WithATorihikisakiPickedInB01G110()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (SaikenButtonShown())
             using (Torihikisaki(session))
             {
                 A01_G200View screen = OpenWithRequestFile(session);
@@ -109,6 +114,8 @@ namespace Tests.V03
         public void CreationWritesTheRequestFileItsKakuninhyoAndTheCsvCopy()
         {
             using (Z01G100Session session = new Z01G100Session())
+            using (SaikenButtonShown())
+            using (Torihikisaki(session))
             {
                 SettingsData settings = SettingsAdapter.GetInstance().Data;
                 bool csvBefore = settings.SeikyuFileCsvShutsuryoku;

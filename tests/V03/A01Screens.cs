@@ -187,6 +187,15 @@ namespace Tests.V03
                 "72,,,,,,,", "000000009,社内口座,ｼｬﾅｲｺｳｻﾞ,0044,666,2,4444444,S01");
         }
 
+        /// <summary>メニューの「発生記録（債権者）請求作成」を出す設定にする（システム設定は共有なので元に戻す）。</summary>
+        internal static IDisposable SaikenButtonShown()
+        {
+            SettingsData settings = SettingsAdapter.GetInstance().Data;
+            bool before = settings.HasseiKirokuSaikenHyouji;
+            settings.HasseiKirokuSaikenHyouji = true;
+            return new Restore(() => settings.HasseiKirokuSaikenHyouji = before);
+        }
+
         /// <summary>選択画面（取引先・社内口座）の一覧の1行目を選んで「選択」を押す。</summary>
         internal static void SelectFirstRow(Form selection)
         {
