@@ -158,6 +158,11 @@ namespace Tests.V03
         /// <summary>%ProgramData% のデータファイル（取引先・社内口座など）を置く。Dispose で元に戻す。</summary>
         internal static IDisposable DataFile(string path, params string[] lines)
         {
+            if (!Directory.Exists(Path.GetDirectoryName(path)))
+            {
+                // 初回起動のメニューが既定の CSV フォーマットを置く（Dispose で消える）
+                new CsvFormat.BizLogic.Z01G100E01BizLogic().Execute();
+            }
             string before = File.Exists(path) ? File.ReadAllText(path, Cp932) : null;
             File.WriteAllText(path, string.Join("\r\n", lines) + "\r\n", Cp932);
             return new Restore(() =>
