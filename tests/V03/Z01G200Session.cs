@@ -29,6 +29,8 @@ namespace Tests.V03
             {
                 settingsBefore[property] = property.GetValue(data, null);
             }
+            // 初回起動ならメニューの起動処理が既定の CSV フォーマットを置く（Z01G100Session が消す）
+            new CsvFormat.BizLogic.Z01G100E01BizLogic().Execute();
             nameTablesBefore = new[] { FormatDir(true), FormatDir(false) }.Select(NameTableNumbers).SelectMany(n => n).ToArray();
         }
 
