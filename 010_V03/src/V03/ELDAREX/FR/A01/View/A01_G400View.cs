@@ -81,6 +81,7 @@ namespace V03.ELDAREX.FR.A01.View
             {
                 //OKボタンがクリックされたとき対象ファイルをセットします
                 this.ViewData.FilePathText = this.openFileDialog1.FileName;
+                if (System.Type.GetType("Mono.Runtime") != null) this.a01_G400ViewDataBindingSource.ResetBindings(false); // Mono: スタンドインの ViewData はコードで設定した値を画面に知らせない
             }
 
             //対象ファイルテキストボックスの最後までスクロールさせる
@@ -142,6 +143,7 @@ namespace V03.ELDAREX.FR.A01.View
             }
 
             //出力フォルダを開く
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono はフォルダを Process.Start で開けない（Win32Exception）
             System.Diagnostics.Process.Start(folderPath);
         }
 
