@@ -17,7 +17,8 @@ namespace ELDAREX.FR.Controls
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             // 基底クラスのInitializeEditingControlを実行します
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (System.Type.GetType("Mono.Runtime") != null) ((IDataGridViewEditingControl)DataGridView.EditingControl).EditingControlDataGridView = DataGridView; // Mono: 基底は EditType の DateTimePicker を捨てて自前の TextBox に差し替えるので呼ばない（置くのは Mono の BeginEdit）。DataGridView は Mono では後から渡るので先に渡す
+            else base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 
             // コントロールのキャスト
             _editor

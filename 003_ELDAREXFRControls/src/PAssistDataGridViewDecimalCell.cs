@@ -13,6 +13,7 @@ namespace ELDAREX.FR.Controls
         {
             // 基底クラスのInitializeEditingControlを実行します
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (System.Type.GetType("Mono.Runtime") != null) return; // Mono: 基底が EditType によらず自前の DataGridViewTextBoxEditingControl に差し替え、セルの値も入れてある
 
             // コントロールのキャストIPAssistDataGridViewDecimalEditingControl
             PAssistDataGridViewDecimalEditingControl dgvdn =
