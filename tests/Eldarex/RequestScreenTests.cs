@@ -88,6 +88,31 @@ namespace Tests.Eldarex
         }
 
         [Fact]
+        public void HasseiSaimushaGridTakesAnAmountAndADateTypedIntoItsCells()
+        {
+            F.Answer(true);
+            using (var view = new A01_G100View())
+            {
+                view.Show();
+                var grid = F.Get<DataGridView>(view, "dataGridView1");
+                F.Get<ToolStripMenuItem>(grid, "addRow1ToolStripMenuItem").PerformClick();     // 新規行追加
+                int row = grid.RowCount - 1;
+                grid.ClearSelection();                                                              // the added row stays selected until a cell is clicked
+                grid.CurrentCell = grid["saikenKingakuDataGridViewDecimalColumn", row];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "2500000";
+                Assert.True(grid.EndEdit());
+                grid.CurrentCell = grid["shiharaiKijitsuDataGridViewCalendarColumn", row];
+                Assert.True(grid.BeginEdit(true));
+                ((DateTimePicker)grid.EditingControl).Value = new DateTime(2030, 1, 31);
+                Assert.True(grid.EndEdit());
+                Assert.Equal("2500000", view.ViewData.SaikenJohoList[row].SaikenKingaku);
+                Assert.Equal("2030/01/31", view.ViewData.SaikenJohoList[row].ShiharaiKijitsu);
+                view.Close();
+            }
+        }
+
+        [Fact]
         public void HasseiSaikenshaReadsFilesTakesOwnAccountAndCreatesBehindTheBankCheck()
         {
             var texts = F.Answer(true);
