@@ -88,6 +88,31 @@ namespace Tests.Eldarex
         }
 
         [Fact]
+        public void ReadAfterALaterRowWasCurrentShowsTheNewFile()
+        {
+            var texts = F.Answer(true);
+            using (var view = new A01_G100View())
+            {
+                view.Show();
+                string kijitsu = DateTime.Today.AddDays(40).ToString("yyyyMMdd");
+                string csv = WriteCsv(Path.Combine(fixture.Output, "three.csv"), "51," + DateTime.Today.ToString("yyyyMMdd") + ",R00000001,ｻｲﾑｼｬ,0001,002,1,1234567",
+                    "S00000001,一,0003,004,1,7654321,1000," + kijitsu + ",0", "S00000002,二,0003,004,1,7654322,2000," + kijitsu + ",0",
+                    "S00000003,三,0003,004,1,7654323,3000," + kijitsu + ",0");
+                Read(view, csv, "eventProcessWorker_A01G100E03", InfoMessgaes.I0008, InfoMessgaes.I0009);
+                var grid = F.Get<DataGridView>(view, "dataGridView1");
+                grid.CurrentCell = grid[2, 1];
+
+                string file = fixture.WriteFile("two.txt", F.Header("11", "R00000002", "ｻｲﾑｼｬ", "0001", "002", "1", "1234567"),
+                    F.Data("S00000011", "0003", "004", "1", "7654321", 100, "", ""), F.Data("S00000012", "0003", "004", "1", "7654322", 200, "", ""), F.Trailer(2, 300), F.End());
+                texts.Clear();
+                Read(view, file, "eventProcessWorker_A01G100E02", InfoMessgaes.I0006, InfoMessgaes.I0007);
+                Assert.Equal(new[] { InfoMessgaes.I0006, InfoMessgaes.I0007 }, texts);
+                Assert.Equal(new[] { "S00000011", "S00000012" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].FormattedValue));
+                view.Close();
+            }
+        }
+
+        [Fact]
         public void HasseiSaikenshaReadsFilesTakesOwnAccountAndCreatesBehindTheBankCheck()
         {
             var texts = F.Answer(true);

@@ -285,7 +285,7 @@ namespace ELDAREX.FR.A01.View
 
             // 画面表示
             this.a01G200ViewDataBindingSource.DataSource = this.ViewData;
-            if (System.Type.GetType("Mono.Runtime") != null) { this.saikenJohoListBindingSource.DataMember = string.Empty; this.saikenJohoListBindingSource.DataSource = this.ViewData.SaikenJohoList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.saikenJohoListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
+            if (System.Type.GetType("Mono.Runtime") != null) { this.saikenJohoListBindingSource.Position = 0; this.saikenJohoListBindingSource.DataMember = string.Empty; this.saikenJohoListBindingSource.DataSource = this.ViewData.SaikenJohoList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.saikenJohoListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない。一覧を差し替えても現在位置が元のままなので先頭に戻す（2行目以降を選んだ後の読込で例外になる）
         }
 
         /// <summary>

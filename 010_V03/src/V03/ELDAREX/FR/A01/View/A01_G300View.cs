@@ -381,6 +381,7 @@ namespace V03.ELDAREX.FR.A01.View
 
             // 画面表示
             this.a01G300ViewDataBindingSource.DataSource = this.ViewData;
+            if (System.Type.GetType("Mono.Runtime") != null) this.saikenJohoListBindingSource.Position = 0; // Mono: 一覧を差し替えても現在位置が元のままなので先頭に戻す（2行目以降を選んだ後の読込で例外になる）
             this.saikenJohoListBindingSource.DataSource = this.ViewData.SaikenJohoList;
 
         }
