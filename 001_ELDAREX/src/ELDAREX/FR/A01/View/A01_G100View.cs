@@ -46,6 +46,7 @@ namespace ELDAREX.FR.A01.View
         {
             // コンポーネント初期化
             this.InitializeComponent();
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; this.dataGridView1.ColumnHeadersHeight = 36; } // Mono: 自動の高さでは二行の列見出しが一行分になる
 
             // DataGridView行選択状態管理クラスを生成
             this.SelStateManager = new PAssistDataGridViewSelStateManager(

@@ -42,6 +42,7 @@ namespace V01.ELDAREX.FR.A01.View
         public A01_G100View()
         {
             this.InitializeComponent();
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; this.dataGridView1.ColumnHeadersHeight = 36; } // Mono: 自動の高さでは二行の列見出しが一行分になる
 
             this.SelStateManager = new PAssistDataGridViewSelStateManager( this, this.dataGridView1, this.eventProcessWorker_A01G100E07 );
 

@@ -113,6 +113,7 @@ namespace V01.ELDAREX.FR.A01.View
         {
             //コントロール初期化
             this.InitializeComponent();
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; this.dataGridView1.ColumnHeadersHeight = 36; } // Mono: 自動の高さでは二行の列見出しが一行分になる
 
             //画面DataGridView 選択状態マネージャー作成
             this.SelStateManager = new PAssistDataGridViewSelStateManager(

@@ -122,6 +122,7 @@ namespace V01.ELDAREX.FR.A01.View
         public A01_G300View()
         {
             InitializeComponent();
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; this.dataGridView1.ColumnHeadersHeight = 36; } // Mono: 自動の高さでは二行の列見出しが一行分になる
 
             this.SelStateManager = new PAssistDataGridViewSelStateManager(
                this,
