@@ -43,6 +43,7 @@ namespace V01.ELDAREX.FR.Z01.View
             // 画面項目の定義
             this.InitializeComponent();
             if (System.Type.GetType("Mono.Runtime") != null) { flowLayoutPanel1.Dock = flowLayoutPanel2.Dock = DockStyle.None; } // Mono: AutoSize の GroupBox が Dock=Fill の子とともに伸び続ける
+            if (System.Type.GetType("Mono.Runtime") != null) { this.menuStrip.Font = this.ManualToolStripMenuItem.Font = new System.Drawing.Font(this.menuStrip.Font.FontFamily, 9F); } // Mono: メニューの既定の字が 11pt と大きく、幅 280 のメニューに「マニュアル」が入らず表示されない（帯に置かれていない項目は帯の字を継がないので「マニュアル」にも設定）
 
             // 表示データクラスのインスタンス化
             this.ViewData =
