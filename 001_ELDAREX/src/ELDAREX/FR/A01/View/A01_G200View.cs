@@ -46,6 +46,7 @@ namespace ELDAREX.FR.A01.View
         {
             // コンポーネント初期化
             this.InitializeComponent();
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; this.dataGridView1.ColumnHeadersHeight = 36; } // Mono: 自動の高さでは二行の列見出しが一行分になる
 
             // DataGridView行選択状態管理クラスを生成
             this.SelStateManager = new PAssistDataGridViewSelStateManager(
@@ -285,7 +286,7 @@ namespace ELDAREX.FR.A01.View
 
             // 画面表示
             this.a01G200ViewDataBindingSource.DataSource = this.ViewData;
-            if (System.Type.GetType("Mono.Runtime") != null) { this.saikenJohoListBindingSource.DataMember = string.Empty; this.saikenJohoListBindingSource.DataSource = this.ViewData.SaikenJohoList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.saikenJohoListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
+            if (System.Type.GetType("Mono.Runtime") != null) { this.saikenJohoListBindingSource.Position = 0; this.saikenJohoListBindingSource.DataMember = string.Empty; this.saikenJohoListBindingSource.DataSource = this.ViewData.SaikenJohoList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.saikenJohoListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない。一覧を差し替えても現在位置が元のままなので先頭に戻す（2行目以降を選んだ後の読込で例外になる）
         }
 
         /// <summary>

@@ -122,6 +122,7 @@ namespace V01.ELDAREX.FR.A01.View
         public A01_G300View()
         {
             InitializeComponent();
+            if (System.Type.GetType("Mono.Runtime") != null) { this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; this.dataGridView1.ColumnHeadersHeight = 36; } // Mono: 自動の高さでは二行の列見出しが一行分になる
 
             this.SelStateManager = new PAssistDataGridViewSelStateManager(
                this,
@@ -425,7 +426,7 @@ namespace V01.ELDAREX.FR.A01.View
 
             // ビューデータのバインド
             this.a01G300ViewDataBindingSource.DataSource = this.ViewData;
-            if (System.Type.GetType("Mono.Runtime") != null) { this.saikenJohoListBindingSource.DataMember = string.Empty; this.saikenJohoListBindingSource.DataSource = this.ViewData.SaikenJohoList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.saikenJohoListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない
+            if (System.Type.GetType("Mono.Runtime") != null) { this.saikenJohoListBindingSource.Position = 0; this.saikenJohoListBindingSource.DataMember = string.Empty; this.saikenJohoListBindingSource.DataSource = this.ViewData.SaikenJohoList; this.dataGridView1.DataSource = null; this.dataGridView1.DataSource = this.saikenJohoListBindingSource; } // Mono: DataMember を親の BindingSource 越しにたどらない。一覧を差し替えても現在位置が元のままなので先頭に戻す（2行目以降を選んだ後の読込で例外になる）
         }
 
         /// <summary>
