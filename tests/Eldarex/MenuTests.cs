@@ -26,7 +26,7 @@ namespace Tests.Eldarex
             IValidatableViewDataBuilder builder = new PAssistValidatableViewDataWithNestedBuilder();
             foreach (Type type in typeof(Z01_G100View).Assembly.GetTypes().Where(t => typeof(ValidatableRootViewData).IsAssignableFrom(t)))
             {
-                Assert.IsType(type, builder.CreateViewData(type));
+                Assert.IsAssignableFrom(type, builder.CreateViewData(type));
             }
         }
 

@@ -59,6 +59,22 @@ namespace Tests.V01
         }
 
         [Fact]
+        public void FileChosenWithSansyouShowsInTheBoxAtOnce()
+        {
+            using (V01Session session = new V01Session())
+            {
+                A01_G400View view = V01Session.Show<A01_G400View>();
+                foreach (string file in new[] { session.Write("a.dat", "a"), session.Write("b.dat", "b") })
+                {
+                    ModalCheck choose = V01Session.ChooseFile(view, "openFileDialog1", file);
+                    V01Session.Field<Button>(view, "sansyouButton").PerformClick();
+                    choose.Verify();
+                    Assert.Equal(file, V01Session.Field<TextBox>(view, "filePathText").Text);
+                }
+            }
+        }
+
+        [Fact]
         public void HeaderBankMustBeLicensedAndErrorRecordsUseTheErrorSheet()
         {
             using (V01Session session = new V01Session())

@@ -158,6 +158,7 @@ namespace Tests.V03
                     Field<Button>(g120, "sansyouButton").PerformClick();
                     ComboBox joto = Field<ComboBox>(g120, "jotoSeigenUmuComboBox");
                     joto.SelectedItem = joto.Items.Cast<global::V03.ELDAREX.FR.Controls.PAssistComboItem>().Single(i => i.Value == CommonCode.JYOTOSEIGENUMUFLG_NASHI);
+                    g120.ValidateChildren();
                     Field<DateTimePicker>(g120, "shiharaiHasseiDateTimePicker").Value = new DateTime(2027, 1, 20);
                     g120.ValidateChildren();
                     Field<Button>(g120, "yomikomiZikkouButton").PerformClick();

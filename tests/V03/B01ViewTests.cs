@@ -151,8 +151,8 @@ namespace Tests.V03
                         new[] { "kouzaShubetsu", "5" }, new[] { "kouzaBangou", "6" }, new[] { "riyoushaNo", "7" } })
                     {
                         Field<TextBox>(form, input[0] + "TextBox").Text = input[1];
+                        form.ValidateChildren();
                     }
-                    form.ValidateChildren();
                     Field<RadioButton>(form, "tsuikiRadioButton").Checked = true;
                     Field<Button>(form, "yomikomiButton").PerformClick();
                 });

@@ -23,8 +23,8 @@ namespace Tests.V03
                 foreach (string box in new[] { "license1TextBox", "license2TextBox", "license3TextBox", "license4TextBox" })
                 {
                     Z01G100Session.Field<TextBox>(view, box).Text = "1234";
+                    view.ValidateChildren();
                 }
-                view.ValidateChildren();
                 session.Messages.Clear();
 
                 Z01G100Session.Field<Button>(view, "tourokuButton").PerformClick();

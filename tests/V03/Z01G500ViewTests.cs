@@ -57,8 +57,8 @@ namespace Tests.V03
                 B01Session.OnNextModal(form =>
                 {
                     Field<TextBox>(form, "formatNameTextBox").Text = "新しい読込";
-                    Field<RadioButton>(form, "headerRecordElseRadioButton").PerformClick();
                     form.ValidateChildren();
+                    Field<RadioButton>(form, "headerRecordElseRadioButton").PerformClick();
                     Field<Button>(form, "createButton").PerformClick();
                 });
                 session.Messages.Clear();

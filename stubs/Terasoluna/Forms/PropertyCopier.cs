@@ -83,13 +83,6 @@ namespace Terasoluna.Windows.Forms
                     CopyValue(destinationHolder, destinationProperty, sourceProperty.GetValue(sourceHolder, null), 0);
                 }
             }
-
-            // Data binding shows the copied values (the framework's ViewData proxies tell it of each set).
-            ViewDataBase viewData = destination as ViewDataBase;
-            if (viewData != null)
-            {
-                viewData.RaisePropertyChanged(null);
-            }
         }
 
         /// <summary>

@@ -46,6 +46,16 @@ namespace Terasoluna.Windows.ViewModel.Validation
             StoreValidationError(propertyName, null);
         }
 
+        /// <summary>
+        /// Called by a proxy's property setter (<see cref="ViewDataProxy"/>) when the value changed: tells data binding.
+        /// Mono's bindings to a single object through a BindingSource do not follow a named change, so there a root
+        /// ViewData tells that the whole object changed (its bound controls read it again).
+        /// </summary>
+        protected internal void OnPropertySet(string propertyName)
+        {
+            RaisePropertyChanged(this is ValidatableRootViewData && Type.GetType("Mono.Runtime") != null ? string.Empty : propertyName);
+        }
+
         /// <summary>True for members of the framework's own classes and for indexers: not ViewData items.</summary>
         public bool IsSpecialProperty(PropertyInfo property)
         {

@@ -207,7 +207,7 @@ namespace Terasoluna.Windows.ViewModel.Validation
             ArgumentChecker.CheckNotNull("viewData", viewData);
             ArgumentChecker.CheckNotNull("propertyName", propertyName);
             ArgumentChecker.CheckNotNull("ruleset", ruleset);
-            Validator validator = PropertyValidationFactory.GetPropertyValidator(viewData.GetType(), propertyName, ruleset);
+            Validator validator = PropertyValidationFactory.GetPropertyValidator(ValidatableViewDataUtility.GetViewDataType(viewData), propertyName, ruleset);
             if (validator == null)
             {
                 return;
@@ -234,7 +234,7 @@ namespace Terasoluna.Windows.ViewModel.Validation
 
         private void Validate(ValidatableViewData viewData, string ruleset, ValidationResults nonPropertyResults)
         {
-            Validator validator = ValidationFactory.CreateValidator(viewData.GetType(), ruleset);
+            Validator validator = ValidationFactory.CreateValidator(ValidatableViewDataUtility.GetViewDataType(viewData), ruleset);
             var results = new ValidationResults();
             validator.Validate(viewData, results);
             viewData.ClearAllValidationErrors();

@@ -107,7 +107,6 @@ namespace V03.ELDAREX.FR.A01.View
                 }
 
                 ViewData.SogoFurikomiFileName = openFileDialog_sogoFurikomiDataFile.FileName;
-                if (System.Type.GetType("Mono.Runtime") != null) a01_G120ViewDataBindingSource.ResetBindings(false); // Mono: 閉じる時に全項目を検証して画面の値を ViewData へ書き戻すので、コードで設定したファイル名を画面にも出す
                 filePathTextBox.Select(filePathTextBox.Text.Length, 0);
 
             }

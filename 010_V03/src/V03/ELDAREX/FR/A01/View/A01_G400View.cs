@@ -81,7 +81,6 @@ namespace V03.ELDAREX.FR.A01.View
             {
                 //OKボタンがクリックされたとき対象ファイルをセットします
                 this.ViewData.FilePathText = this.openFileDialog1.FileName;
-                if (System.Type.GetType("Mono.Runtime") != null) this.a01_G400ViewDataBindingSource.ResetBindings(false); // Mono: スタンドインの ViewData はコードで設定した値を画面に知らせない
             }
 
             //対象ファイルテキストボックスの最後までスクロールさせる

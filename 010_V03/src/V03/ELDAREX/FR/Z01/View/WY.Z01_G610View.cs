@@ -95,7 +95,6 @@ namespace V03.ELDAREX.FR.Z01.View
             NameTableFile nameTableFile = new NameTableFile(Z01Util.GetOutputNameTableFilePath());
             nameTableFile.readFile();
             this.ViewData.FormatName = nameTableFile.getFormatName(this.ViewData.FormatNo);
-            this.z01_G610ViewDataBindingSource.ResetBindings(false); // スタンドインのViewDataは変更を画面に知らせない
             //フォーマットNoが91～99の場合
             //ファイル出力対象項目は活性制御にする
             if (this.ViewData.FormatNo.Substring(0, 1).Equals("9"))

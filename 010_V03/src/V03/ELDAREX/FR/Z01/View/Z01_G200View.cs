@@ -329,7 +329,6 @@ namespace V03.ELDAREX.FR.Z01.View
                 }
 
                 this.ViewData.FileShutsuryokuSaki = fullPath;
-                this.z01G200ViewDataBindingSource.ResetBindings(false); // スタンドインのViewDataは変更を画面に知らせない
             }
             catch (PathTooLongException)
             {

@@ -62,7 +62,6 @@ namespace V03.ELDAREX.FR.Z01.View
 
             //ViewData.フォーマット名に、ｗ.フォーマット名を設定する
             this.ViewData.FormatName = nametablefile.getFormatName(this.ViewData.FormatNo);
-            this.z01_G510ViewDataBindingSource.ResetBindings(false); // スタンドインのViewDataは変更を画面に知らせない
 
             //発生債務者CSVﾌｫｰﾏｯﾄﾌｧｲﾙが存在する場合、未設定ラベルを非表示にする
             CsvFormatFile HasseiSaimushaCsvFormatFile = new CsvFormatFile(Z01Util.GetInputCsvFormatFilePath(this.ViewData.FormatNo, _appSettingsAdapter.Data.CSVFormatHasseiSaimushaFileName));

@@ -140,7 +140,6 @@ namespace V03.ELDAREX.FR.Z01.View
             this.ViewData.ViewHeaderRecordUmu = CommonCodeUtils.GetHeaderRecordUmu(this.ViewData.HeaderRecordUmu, string.Empty);
             this.ViewData.ViewTaisyouFile = CommonCodeUtils.GetCSVFormatName(this.ViewData.CSVFormatFileSyubetsuCode, string.Empty);
             this.ViewData.TaisyouFile = this.ViewData.CSVFormatFileSyubetsuCode;
-            this.z01G520ViewDataBindingSource.ResetBindings(false); // スタンドインのViewDataは変更を画面に知らせない
 
             //利用者情報保管有無ラジオボタン「自動設定しない」チェック
             this.riyoshaJohoHokanUmu1ElseRadioButton.Checked = !this.riyoshaJohoHokanUmu1RadioButton.Checked;

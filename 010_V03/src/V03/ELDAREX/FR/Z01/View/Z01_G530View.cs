@@ -115,7 +115,6 @@ namespace V03.ELDAREX.FR.Z01.View
 			ViewData.ViewHeaderRecordUmu = CommonCodeUtils.GetHeaderRecordUmu(ViewData.HeaderRecordUmu, string.Empty);
 			//対象ファイル
 			ViewData.ViewTaisyouFile = CommonCodeUtils.GetCSVFormatName(ViewData.CSVFormatFileSyubetsuCode, string.Empty);
-			this.z01_G530ViewDataBindingSource.ResetBindings(false); // スタンドインのViewDataは変更を画面に知らせない
 
 			//利用者情報補完（指定口座情報）自動入力有無_１
 			this.riyoshaJohoHokanUmu1ElseRadioButton.Checked = !this.riyoshaJohoHokanUmu1RadioButton.Checked;

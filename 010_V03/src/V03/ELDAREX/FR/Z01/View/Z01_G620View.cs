@@ -70,7 +70,6 @@ namespace V03.ELDAREX.FR.Z01.View
             // ヘッダ有無、対象ファイルの表示
             this.ViewData.ViewHeaderRecordUmu = CommonCodeUtils.GetHeaderRecordUmu(this.ViewData.HeaderRecordUmu, string.Empty);
             this.ViewData.TaisyouFile = CommonCodeUtils.GetCSVFormatName(this.ViewData.CSVFormatFileSyubetsuCode, string.Empty);
-            this.z01G620ViewDataBindingSource.ResetBindings(false);
 
             //利用者情報保管有無ラジオボタン「自動設定しない」チェック
             this.riyoshaJohoHokanUmu1ElseRadioButton.Checked = !this.riyoshaJohoHokanUmu1RadioButton.Checked;
