@@ -271,5 +271,26 @@ namespace Tests.V03
                 Assert.False(File.Exists(Path.Combine(loadedFolder, App.CSVTransitionSettingsFileName)));
             }
         }
+
+        [Fact]
+        public void LoadingAFileThatIsNoFormatFileAnswersW0070AndAddsNoFormat()
+        {
+            using (Z01G200Session session = new Z01G200Session())
+            {
+                string text = Path.Combine(session.Menu.Dir, "メモ.txt");
+                File.WriteAllText(text, "フォーマットファイルではない\r\n", Encoding.GetEncoding(932));
+                var view = session.OpenSystemSettings();
+                var inputCombo = Field<PAssistComboBox>(view, "YomikomiCSVFormatComboBox");
+                string[] before = Formats(inputCombo);
+                Field<FileDialog>(view, "openFileDialog_csvTransitionZipFile").FileName = text;
+                B01Session.OnNextModal(dialog => ((Button)dialog.AcceptButton).PerformClick());
+                session.Messages.Clear();
+
+                Field<Button>(view, "inputFormatFileYomikomiButton").PerformClick();
+
+                Assert.Equal(new[] { InfoMessgaes.I0050, WarnMessages.W0070 }, Shown(session));
+                Assert.Equal(before, Formats(inputCombo));
+            }
+        }
     }
 }

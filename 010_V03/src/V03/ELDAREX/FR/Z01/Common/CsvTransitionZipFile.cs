@@ -38,13 +38,19 @@ namespace V03.ELDAREX.FR.Z01.Common
         /// <summary>
         /// パスワード付きzipを指定フォルダに展開する
         /// </summary>
-        /// <param name="directoryPath">展開先フォルダ</param>
+        /// <param name="directoryPath">展開先フォルダ（zipとして読めないファイルなら空のまま: 呼び出し元が W0070 を返す）</param>
         public void extractWithPassword(string directoryPath)
         {
-            using (ZipFile zip = new ZipFile(filePath, Encoding.GetEncoding(932)))
+            try
             {
-                zip.Password = ZIP_COMPRESS_PASSWORD;
-                zip.ExtractAll(directoryPath, ExtractExistingFileAction.OverwriteSilently);
+                using (ZipFile zip = new ZipFile(filePath, Encoding.GetEncoding(932)))
+                {
+                    zip.Password = ZIP_COMPRESS_PASSWORD;
+                    zip.ExtractAll(directoryPath, ExtractExistingFileAction.OverwriteSilently);
+                }
+            }
+            catch (ZipException)
+            {
             }
         }
     }
