@@ -241,13 +241,10 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation
                     {
                         method.Invoke(objectToValidate, new object[] { validationResults });
                     }
-                    catch (TargetInvocationException e)
+                    catch (TargetInvocationException)
                     {
-                        if (e.InnerException != null)
-                        {
-                            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                        }
-                        throw;
+                        // as the block does: a method that throws is one failure of the object, and validation goes on
+                        LogValidationResult(validationResults, "An exception was thrown by the self validation method.", objectToValidate, key);
                     }
                 }
             }

@@ -122,5 +122,34 @@ namespace Tests.V03
                 Assert.Equal("\"2\",\"8501\",\"種別コード\",\"\",\"\"", saved[1]);
             }
         }
+
+        [Fact]
+        public void SaveWithANumberButNoCsvColumnCountAnswersTheValidationMessagesAndStaysOpen()
+        {
+            using (Z01G200Session session = new Z01G200Session())
+            {
+                string formatNo = Z01G200Session.AddOutputFormat("項目数無の出力", true);
+                var view = session.OpenSystemSettings();
+                Z01G500ViewTests.Select(view, "ShutsuryokuCSVFormatComboBox", formatNo);
+                string[] shown = null;
+                bool stayedOpen = false;
+                B01Session.OnNextModal(main =>
+                {
+                    var detail = OpenDetail<Z01_G620View>(main, "IkkatsuSeikyuuKekkaSettingbutton");
+                    detail.ViewData.FormatJohoList3[0].komokuBango = "1";
+                    session.Messages.Clear();
+                    Field<Button>(detail, "saveButton").PerformClick();
+                    shown = Z01G500ViewTests.Shown(session);
+                    stayedOpen = !detail.IsDisposed;
+                    detail.Close();
+                    main.Close();
+                });
+
+                Field<Button>(view, "editOutputFormatButton").PerformClick();
+
+                Assert.Contains("CSV項目数を入力してください。", shown.Single().Split(new[] { '\r', '\n' }));
+                Assert.True(stayedOpen);
+            }
+        }
     }
 }
