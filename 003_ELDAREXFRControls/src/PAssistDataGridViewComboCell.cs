@@ -81,6 +81,10 @@ namespace ELDAREX.FR.Controls {
             }
             return retString;
         }
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter) {
+            PAssistComboItem item = System.Type.GetType("Mono.Runtime") == null ? null : Items.OfType<PAssistComboItem>().FirstOrDefault(i => i.DisplayText.Equals(formattedValue)); // Mono: 選んだ項目の表示テキストを値（ValueMember）に戻さない
+            return item != null ? item.Value : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
         protected override bool SetValue(int rowIndex, object value) {
             object retStr = string.Empty;
             var matchingFitem = Items.Cast<PAssistComboItem>().Where(item => item.Value.Equals(value));

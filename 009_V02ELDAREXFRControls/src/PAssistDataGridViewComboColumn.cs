@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 namespace V03.ELDAREX.FR.Controls
@@ -7,6 +8,21 @@ namespace V03.ELDAREX.FR.Controls
     /// </summary>
     public class PAssistDataGridViewComboColumn : DataGridViewComboBoxColumn
     {
+        public PAssistDataGridViewComboColumn()
+        {
+            if (System.Type.GetType("Mono.Runtime") != null) this.CellTemplate = new MonoComboCell(); // Mono: 選んだ項目の表示テキストを値（ValueMember）に戻さない
+        }
+
+        /// <summary>Mono 用: 選んだ項目の表示テキストをその項目の値に戻すセル</summary>
+        private class MonoComboCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                PAssistComboItem item = Items.OfType<PAssistComboItem>().FirstOrDefault(i => i.DisplayText.Equals(formattedValue));
+                return item != null ? item.Value : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+        }
+
         /// <summary>
         /// このカラムのコンボボックスにコンボボックスで使用するアイテムをセット
         /// </summary>

@@ -88,7 +88,7 @@ namespace Tests.Eldarex
         }
 
         [Fact]
-        public void HasseiSaimushaGridTakesAnAmountAndADateTypedIntoItsCells()
+        public void HasseiSaimushaGridTakesAnAmountADateAndAnAccountKindEnteredInItsCells()
         {
             F.Answer(true);
             using (var view = new A01_G100View())
@@ -106,8 +106,14 @@ namespace Tests.Eldarex
                 Assert.True(grid.BeginEdit(true));
                 ((DateTimePicker)grid.EditingControl).Value = new DateTime(2030, 1, 31);
                 Assert.True(grid.EndEdit());
+                grid.CurrentCell = grid["kozaSbtCdDataGridViewComboColumn", row];
+                Assert.True(grid.BeginEdit(true));
+                ((ComboBox)grid.EditingControl).SelectedValue = "2";                                // 当座
+                grid.NotifyCurrentCellDirty(true);
+                Assert.True(grid.EndEdit());
                 Assert.Equal("2500000", view.ViewData.SaikenJohoList[row].SaikenKingaku);
                 Assert.Equal("2030/01/31", view.ViewData.SaikenJohoList[row].ShiharaiKijitsu);
+                Assert.Equal("2", view.ViewData.SaikenJohoList[row].SaikenshaKozaSbtCd);
                 view.Close();
             }
         }

@@ -56,6 +56,23 @@ namespace Tests.V03
         }
 
         [Fact]
+        public void AccountKindChosenInTheGridIsKeptAsItsCode()
+        {
+            using (Z01G100Session session = new Z01G100Session())
+            {
+                session.Open();
+                A01_G100View screen = Open<A01_G100View>(session, "hasseiKirokuSaimuButton");
+                DataGridView grid = Field<DataGridView>(screen, "dataGridView1");
+                grid.CurrentCell = grid["saikenshaKozaSbtCdDataGridViewComboColumn", 0];
+                Assert.True(grid.BeginEdit(true));
+                ((ComboBox)grid.EditingControl).SelectedValue = "2";
+                grid.NotifyCurrentCellDirty(true);
+                Assert.True(grid.EndEdit());
+                Assert.Equal("2", screen.ViewData.SaikenJohoList[0].SaikenshaKozaSbtCd);
+            }
+        }
+
+        [Fact]
         public void RequestFileReadRefusesAMissingATooLargeAndABrokenFile()
         {
             using (Z01G100Session session = new Z01G100Session())
