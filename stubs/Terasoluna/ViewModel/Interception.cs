@@ -1,6 +1,7 @@
 // Stand-in for TERASOLUNA .NET client framework: written from this project's calls only.
-// The interception parts of the ViewData framework. This stand-in makes no proxies, so the call handler
-// only runs if something invokes it; the policy the project adds is recorded by the Unity stand-in.
+// The interception parts of the ViewData framework. This stand-in's ViewData proxies (ViewDataProxy) tell data
+// binding of a change themselves and run no call handler, so the handler only runs if something invokes it; the
+// policy the project adds is recorded by the Unity stand-in.
 using System;
 using System.Reflection;
 using Microsoft.Practices.Unity;

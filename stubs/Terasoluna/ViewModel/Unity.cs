@@ -164,8 +164,8 @@ namespace Terasoluna.Unity
     public static class UnityInterceptionUtility
     {
         /// <summary>
-        /// True for ViewData types: this stand-in makes no proxies, and every ViewData made by
-        /// ValidatableViewDataManager counts as intercepted.
+        /// True for ViewData types: every ViewData made by ValidatableViewDataManager counts as intercepted
+        /// (its proxy, or the type itself when it cannot be derived from).
         /// </summary>
         public static bool IsInterceptedType(Type type)
         {
