@@ -80,7 +80,23 @@ namespace ELDAREX.FR.B01.BizLogic
             }
 
             //更新CSVの作成
-            WriteCsv(dataList);
+            try
+            {
+                WriteCsv(dataList);
+            }
+            catch
+            {
+                //作成に失敗した場合はバックアップファイルから元ファイルを戻す
+                if (File.Exists(backupPath))
+                {
+                    if (File.Exists(orgFilePath))
+                    {
+                        File.Delete(orgFilePath);
+                    }
+                    File.Move(backupPath, orgFilePath);
+                }
+                throw;
+            }
 
             if (File.Exists(backupPath))
             {
