@@ -952,9 +952,17 @@ namespace ELDAREX.FR.Common.Utils
         public static void InitializeList(System.Collections.IList list)
         {
             // リストの要素ごとに処理を行う
+            if (list == null)
+            {
+                return;
+            }
+
             foreach (object obj in list)
             {
-                InitializeDTO(obj);
+                if (obj != null)
+                {
+                    InitializeDTO(obj);
+                }
             }
         }
     }
