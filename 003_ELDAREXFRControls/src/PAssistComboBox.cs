@@ -35,7 +35,7 @@ namespace ELDAREX.FR.Controls
                     {
                         for (var index = 0; index < Items.Count; index++)
                         {
-                            if (value.Equals(GetValue(index)))
+                            if (object.Equals(value, GetValue(index)))
                             {
                                 if (SelectedIndex != index)
                                 {
@@ -84,7 +84,7 @@ namespace ELDAREX.FR.Controls
         protected override void OnLeave(EventArgs e)
         {
             //値が変わった場合DataBind行う。
-            if (_valueDataSource != null && _valueDataSource.ToString().CompareTo(this.GetValue(SelectedIndex)) != 0)
+            if (_valueDataSource != null && !_valueDataSource.Equals(this.GetValue(SelectedIndex)))
             {
                 this.ValueDataSource = _valueDataSource;
             }
@@ -198,8 +198,7 @@ namespace ELDAREX.FR.Controls
             }
             else
             {
-                PropertyInfo field = val.GetType().GetProperty(this.ValueMember);
-                obj = field.GetValue(val, null);
+                obj = FilterItemOnProperty(val, this.ValueMember);
             }     
             return obj;
         }
