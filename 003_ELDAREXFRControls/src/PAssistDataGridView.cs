@@ -740,6 +740,11 @@ namespace ELDAREX.FR.Controls
                 // クリップボード情報をDataGridViewにセットする。
                 foreach (var aryStr in separatedData)
                 {
+                    if (rowIndex >= this.EffectiveRowCount)
+                    {
+                        break;
+                    }
+
                     int colIndex = startCellInfo.ColIndex;
                     foreach (var tmpValue in aryStr)
                     {
@@ -961,9 +966,9 @@ namespace ELDAREX.FR.Controls
                                 dataSource.RemoveAt(dataSource.Count - 1);
                                 dataSource.Insert(addIndex + i, addItem);
                             }
-                        }
 
-                        insertedRowIndexList.Add(addIndex + i);
+                            insertedRowIndexList.Add(addIndex + i);
+                        }
                     }
                 }
 
@@ -976,6 +981,8 @@ namespace ELDAREX.FR.Controls
 
                     this.FirstDisplayedScrollingRowIndex = firstRowIndex;
                 }
+
+                this.ResumeLayout(false);
             }
         }
 
