@@ -220,8 +220,8 @@ namespace ELDAREX.FR.Controls
                 }
                 else
                 {
-                    //クリアの意味で　DateTime.MinValueを設定する
-                    this.Value = DateTime.MinValue;
+                    //クリアの意味で　最小日付を設定する
+                    this.Value = this.MinDate;
                 }
 
             }
