@@ -42,7 +42,7 @@ namespace ELDAREX.FR.Controls
             lock (_lock)
             {
                 if (!Handled) return;
-                if (e.KeyChar != ((ushort)KeyData)) return;
+                if (char.ToUpperInvariant(e.KeyChar) != ((ushort)KeyData)) return;
                 e.Handled = Handled;
             }
         }
