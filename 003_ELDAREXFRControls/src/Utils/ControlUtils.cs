@@ -146,23 +146,18 @@ namespace ELDAREX.FR.Controls.Utils
         /// <returns>true : BindingList型、false : BindingList型以外</returns>
         internal static bool IsBindingList(object source)
         {
-            if (!(source.GetType().IsGenericType))
+            Type baseType = source.GetType();
+            while (baseType != null)
             {
-                return false;
+                if (baseType.IsGenericType
+                    && baseType.GetGenericTypeDefinition().Equals((typeof(BindingList<>))))
+                {
+                    return true;
+                }
+                baseType = baseType.BaseType;
             }
 
-            Type baseType = source.GetType().BaseType;
-            if (baseType == null || !baseType.IsGenericType)
-            {
-                return false;
-            }
-
-            if (!baseType.GetGenericTypeDefinition().Equals((typeof(BindingList<>))))
-            {
-                return false;
-            }
-
-            return true;
+            return false;
         }
 
         /// <summary>
