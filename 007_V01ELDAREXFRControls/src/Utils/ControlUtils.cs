@@ -201,11 +201,14 @@ namespace V01.ELDAREX.FR.Controls.Utils
             {
                 return false;
             }
-            if (!source.GetType().BaseType.GetGenericTypeDefinition().Equals(typeof(BindingList<>)))
+            for (Type type = source.GetType(); type != null; type = type.BaseType)
             {
-                return false;
+                if (type.IsGenericType && type.GetGenericTypeDefinition().Equals(typeof(BindingList<>)))
+                {
+                    return true;
+                }
             }
-            return true;
+            return false;
         }
         #endregion
 
