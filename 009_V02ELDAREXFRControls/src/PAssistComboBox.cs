@@ -40,7 +40,7 @@ namespace V03.ELDAREX.FR.Controls
 
                 if (!string.IsNullOrEmpty(this.ValueMember))
                 {
-                    if (value is DBNull == false)
+                    if (value != null && value is DBNull == false)
                     {
                         for (int i = 0; i < this.Items.Count; i++)
                         {
