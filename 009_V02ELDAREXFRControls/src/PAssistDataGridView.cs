@@ -899,7 +899,6 @@ namespace V03.ELDAREX.FR.Controls
             using (this.GetUsableLayout())
             {
                 this.Cursor = Cursors.WaitCursor;
-                this.SuspendLayout();
                 using (this.GetUsableListChanged())
                 {
                     for (int i = 0; i < addRowCount; i++)
