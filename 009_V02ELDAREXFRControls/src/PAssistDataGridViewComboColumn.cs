@@ -18,7 +18,7 @@ namespace V03.ELDAREX.FR.Controls
         {
             public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
             {
-                PAssistComboItem item = Items.OfType<PAssistComboItem>().FirstOrDefault(i => i.DisplayText.Equals(formattedValue));
+                PAssistComboItem item = ((DataSource as System.Collections.IEnumerable) ?? Items).OfType<PAssistComboItem>().FirstOrDefault(i => i.DisplayText.Equals(formattedValue));
                 return item != null ? item.Value : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
         }
