@@ -124,7 +124,7 @@ namespace V03.ELDAREX.FR.Controls
             {
                 Grid.ClearSelection();
 
-                if (FirstCellInfo != null)
+                if (FirstCellInfo != null && FirstCellInfo.GetCell() != null) // Mono: FirstDisplayedCell に null を入れると例外になる
                 {
                     Grid.FirstDisplayedCell = FirstCellInfo.GetCell();
                 }
@@ -211,8 +211,8 @@ namespace V03.ELDAREX.FR.Controls
                 }
                 else
                 {
-                    RowIndex = 0;
-                    ColIndex = 0;
+                    RowIndex = -1;
+                    ColIndex = -1;
                 }
             }
 
