@@ -167,8 +167,8 @@ namespace V03.ELDAREX.FR.Controls {
                     this.RowIndex = cell.RowIndex;
                     this.ColIndex = cell.ColumnIndex;
                 } else {
-                    this.RowIndex = 0;
-                    this.ColIndex = 0;
+                    this.RowIndex = -1;
+                    this.ColIndex = -1;
                 }
             }
             public SelectionInfo(DataGridView grid, DataGridViewRow row) {
