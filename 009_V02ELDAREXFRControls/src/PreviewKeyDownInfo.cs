@@ -46,7 +46,7 @@ namespace V03.ELDAREX.FR.Controls
         {
             lock (this._lock)
             {
-                if (this.Handled && e.KeyChar == (char)this.KeyData)
+                if (this.Handled)
                 {
                     // イベントの取消
                     e.Handled = this.Handled;
