@@ -106,7 +106,9 @@ namespace V03.ELDAREX.FR.Controls.Utils {
 		internal static bool IsBindingList(object source) {
 			//BindingListでなければ、ここで抜ける
 			if (!source.GetType().IsGenericType ||
-				!source.GetType().BaseType.GetGenericTypeDefinition().Equals(typeof(BindingList<>))) {
+				!(source.GetType().GetGenericTypeDefinition().Equals(typeof(BindingList<>)) ||
+				(source.GetType().BaseType != null && source.GetType().BaseType.IsGenericType &&
+				source.GetType().BaseType.GetGenericTypeDefinition().Equals(typeof(BindingList<>))))) {
 				return false;
 			}
 			return true;
