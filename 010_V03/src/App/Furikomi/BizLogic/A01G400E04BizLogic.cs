@@ -727,7 +727,7 @@ namespace App.Furikomi.BizLogic
                     ErrorCode1 = dataRecord.ErrorCode1,
                     ErrorKoumoku2 = dataRecord.ErrorKoumoku2,
                     ErrorCode2 = dataRecord.ErrorCode2,
-                    ErrorKubun = _errorKubun
+                    ErrorKubun = _errorKubun.Equals(CommonCode.ERRORKBN_ERROR_RENSA) ? CommonCode.ERRORKBN_ERROR : _errorKubun
                 });
             }
             return list;
