@@ -90,7 +90,22 @@ namespace CsvFormat.BizLogic
             // 設定ファイル削除
             DeleteSettingFile(settingDir, backupDirPath, unzipDestinationDirPath);
             // 設定ファイルコピー
-            CopySettingFile(settingDir, unzipDestinationDirPath);
+            try
+            {
+                CopySettingFile(settingDir, unzipDestinationDirPath);
+            }
+            catch (Exception e)
+            {
+                // 設定ファイルのコピーに失敗した場合
+                logger.Error(e.Message, e);
+                // バックアップから設定ファイルを復旧する
+                RestoreSettingFile(settingDir, backupDirPath);
+                // 一時フォルダを削除する
+                DeleteDir(backupDirPath);
+                DeleteDir(unzipDestinationDirPath);
+                throw new BizLogicException(
+                "BizLogicFailure", null, new List<ErrorInfo>() { new ErrorInfo("W0098", null, WarnMessages.W0098, null) });
+            }
             // 設定ファイルの読み込み
             MasterSettingsAdapter.GetInstance().ReloadFile();
         }
@@ -131,6 +146,29 @@ namespace CsvFormat.BizLogic
 
             }
 
+        }
+
+        /// <summary>
+        /// バックアップから設定ファイルを復旧させる
+        /// </summary>
+        /// <param name="settingDir"></param>
+        /// <param name="backupDirPath"></param>
+        private void RestoreSettingFile(string settingDir, string backupDirPath)
+        {
+            List<string> deleteDirList = new List<string>();
+            List<Dictionary<string, string>> deleteFileList = new List<Dictionary<string, string>>();
+            DeleteDirectory(System.IO.Path.Combine(settingDir, appSettingsAdapter.Data.CSVYomikomiFormatDirName), ref deleteDirList, ref deleteFileList, settingDir, backupDirPath);
+            DeleteDirectory(System.IO.Path.Combine(settingDir, appSettingsAdapter.Data.CSVShutsuryokuFormatDirName), ref deleteDirList, ref deleteFileList, settingDir, backupDirPath);
+            foreach (string file in System.IO.Directory.GetFiles(backupDirPath, "*", System.IO.SearchOption.AllDirectories))
+            {
+                if (!IsAssistFormat(file))
+                {
+                    string destFile = settingDir + file.Substring(backupDirPath.Length);
+                    Directory.CreateDirectory(System.IO.Path.GetDirectoryName(destFile));
+                    File.Copy(file, destFile, true);
+                    GrantFullControllForFile(destFile);
+                }
+            }
         }
 
         /// <summary>
@@ -200,7 +238,7 @@ namespace CsvFormat.BizLogic
                         deleteFileList.Add(deleteFilePathDic);
                     }
                 }
-                foreach (string dir in System.IO.Directory.GetDirectories(dirPath, "*", System.IO.SearchOption.AllDirectories))
+                foreach (string dir in System.IO.Directory.GetDirectories(dirPath, "*", System.IO.SearchOption.AllDirectories).OrderByDescending(d => d.Length))
                 {
                     if (!IsAssistFormat(dir))
                     {
