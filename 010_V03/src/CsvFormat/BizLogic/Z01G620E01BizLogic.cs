@@ -248,6 +248,7 @@ namespace CsvFormat.BizLogic
             List<CsvFormatNestedDto> outputList4 = new List<CsvFormatNestedDto>();
 
             int i;
+            int koumokusuu;
             int n = 0;
 
             if (input.CSVFormatFileSyubetsuCode.Equals(CommonCode.CSVFORMATFILESYUBETSUCODE_HASSEI_JYOTO_SEIKYU_KEKKA))
@@ -323,7 +324,7 @@ namespace CsvFormat.BizLogic
                 {
                     if (int.TryParse(data[3], out i) == true)
                     {
-                        if ((i <= 0 || (i > int.Parse(result.CSVKoumokusuu))) && !string.IsNullOrEmpty(data[3]))
+                        if ((i <= 0 || !int.TryParse(result.CSVKoumokusuu, out koumokusuu) || (i > koumokusuu)) && !string.IsNullOrEmpty(data[3]))
                         {
                             formatErrorFlag = true;
                             return false;
