@@ -57,6 +57,14 @@ namespace V03.ELDAREX.FR.A01.Common
                 sogoFurikomiFileHeaderRecord.ErrorJoho.ItemName = "データ区分";
                 sogoFurikomiFileHeaderRecord.ErrorJoho.Pos = 1;
             }
+            else if (expectedSbtCds != null && expectedSbtCds.Length > 0 && Array.IndexOf(expectedSbtCds, sogoFurikomiFileHeaderRecord.ShubetuCode) < 0)
+            {
+                sogoFurikomiFileHeaderRecord.ErrorJoho = new SogoFurikomiFileParseErrorJoho();
+                sogoFurikomiFileHeaderRecord.ErrorJoho.ErrorId = "W0015";
+                sogoFurikomiFileHeaderRecord.ErrorJoho.Message = V03.ELDAREX.FR.Common.Messages.WarnMessages.W0015;
+                sogoFurikomiFileHeaderRecord.ErrorJoho.ItemName = "種別コード";
+                sogoFurikomiFileHeaderRecord.ErrorJoho.Pos = 2;
+            }
             else if (!sogoFurikomiFileHeaderRecord.CodeKbn.Equals(VALNOLIX.ELDAREX.FR.Common.Code.CommonCode.MOJICODEKBN_JIS))
             {
                 sogoFurikomiFileHeaderRecord.ErrorJoho = new SogoFurikomiFileParseErrorJoho();
