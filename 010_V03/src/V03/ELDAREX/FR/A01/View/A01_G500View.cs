@@ -243,7 +243,7 @@ namespace V03.ELDAREX.FR.A01.View
 
                     var result = this.eventProcessWorker_A01G500E07.RunWorker();
 
-                    if (result.IsSuccess)
+                    if (result != null && result.IsSuccess)
                     {
                         if (MessageNotifier.ShowConfirmMessage(InfoMessgaes.I0005))
                         {
