@@ -15,7 +15,7 @@ namespace V03.ELDAREX.FR.A01.ViewData
     /// </summary>
     [DefaultRulesetAttribute(RuleSetName.RS01)]
     [RulesetMapping(RuleSetName.RS01, RuleSetName.NS01, "SaikenJohoList[]")]
-    [HasSelf]
+    [HasSelfValidation]
     public class A01_G300ViewData : ValidatableRootViewData
     {
         /// <summary>
@@ -138,7 +138,7 @@ namespace V03.ELDAREX.FR.A01.ViewData
     /// ビジネス項目に対するViewデータを格納するクラスです。
     /// </summary>
     [DefaultRulesetAttribute(RuleSetName.NS01)]
-    [Microsoft.Practices.EnterpriseLibrary.Validation.Validators.HasSelf]
+    [Microsoft.Practices.EnterpriseLibrary.Validation.Validators.HasSelfValidation]
     public class A01_G300ViewNestedData : ValidatableNestedViewData
     {
         private static SettingsAdapter settingsAdapter = SettingsAdapter.GetInstance();
