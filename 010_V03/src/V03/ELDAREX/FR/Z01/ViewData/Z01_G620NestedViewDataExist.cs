@@ -88,7 +88,8 @@ namespace V03.ELDAREX.FR.Z01.ViewData
 			if (iflag && !string.IsNullOrEmpty(this.komokuBango))
 			{
 				// 項目番号の関係チェック
-				if (int.Parse(this.komokuBango) > int.Parse(this.CSVKoumokusuu))
+				int csvKoumokusuu;
+				if (!int.TryParse(this.CSVKoumokusuu, out csvKoumokusuu) || int.Parse(this.komokuBango) > csvKoumokusuu)
 				{
 					results.AddResult(new ValidationResult(
 						WarnMessages.W0069,
