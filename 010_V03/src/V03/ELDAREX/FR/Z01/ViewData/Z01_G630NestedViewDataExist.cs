@@ -71,7 +71,8 @@ namespace V03.ELDAREX.FR.Z01.ViewData
 
             if (flag)
             {
-                if (int.Parse(komokuBango) > int.Parse(CSVKoumokusuu))
+                int csvKoumokusuu;
+                if (int.TryParse(CSVKoumokusuu, out csvKoumokusuu) && int.Parse(komokuBango) > csvKoumokusuu)
                 {
                     results.AddResult(new ValidationResult(
                         WarnMessages.W0069,
