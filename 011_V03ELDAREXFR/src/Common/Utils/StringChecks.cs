@@ -129,7 +129,8 @@ namespace V03.ELDAREX.FR.Common.Utils
 					&& !InclusiveExclusive.Equals(rangeBoundaryType)
 					&& !ExclusiveIgnore.Equals(rangeBoundaryType)
 					&& !ExclusiveInclusive.Equals(rangeBoundaryType)
-					&& !ExclusiveExclusive.Equals(rangeBoundaryType))
+					&& !ExclusiveExclusive.Equals(rangeBoundaryType)
+					&& !EqualEqual.Equals(rangeBoundaryType))
 			{
 				throw new ArgumentException(
 						String.Format("rangeBoundaryTypeの引数に誤りがあります。rangeBoundaryType：{0}", rangeBoundaryType));
@@ -184,7 +185,8 @@ namespace V03.ELDAREX.FR.Common.Utils
                     && !InclusiveExclusive.Equals(rangeBoundaryType)
                     && !ExclusiveIgnore.Equals(rangeBoundaryType)
                     && !ExclusiveInclusive.Equals(rangeBoundaryType)
-                    && !ExclusiveExclusive.Equals(rangeBoundaryType))
+                    && !ExclusiveExclusive.Equals(rangeBoundaryType)
+                    && !EqualEqual.Equals(rangeBoundaryType))
             {
                 throw new ArgumentException(
                         String.Format("rangeBoundaryTypeの引数に誤りがあります。rangeBoundaryType：{0}", rangeBoundaryType));
@@ -979,6 +981,10 @@ namespace V03.ELDAREX.FR.Common.Utils
         /// </summary>
         public static void InitializeList(System.Collections.IList list)
         {
+            if (list == null)
+            {
+                return;
+            }
             foreach (var item in list)
             {
                 InitializeDTO(item);
