@@ -4,7 +4,7 @@ using System;
 namespace Microsoft.Practices.EnterpriseLibrary.Validation.Configuration
 {
     /// <summary>Configuration data of a value validator.</summary>
-    public abstract class ValueValidatorData
+    public abstract class ValueValidatorData : System.Configuration.ConfigurationElement
     {
         public string MessageTemplate { get; set; }
 
