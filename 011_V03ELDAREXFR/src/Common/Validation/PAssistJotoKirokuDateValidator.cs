@@ -74,6 +74,11 @@ namespace V03.ELDAREX.FR.Common.Validation
         {
             SettingsAdapter settingsAdapter = SettingsAdapter.GetInstance();
 
+            if (objectToValidate == null)
+            {
+                return;
+            }
+
             string targetValue = objectToValidate.ToString();
 
             string seikyubiCheckUmuFlg;
