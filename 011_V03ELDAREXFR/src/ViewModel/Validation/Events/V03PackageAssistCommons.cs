@@ -832,6 +832,12 @@ namespace V03.ELDAREX.FR.Common.Validation
 
             // システム共通設定情報取得
             SettingsAdapter settingsAdapter = SettingsAdapter.GetInstance();
+            // null チェックは別のバリデータに任せるので、
+            // ここでは対象外とする
+            if (objectToValidate == null)
+            {
+                return;
+            }
             string valChk = objectToValidate.ToString();
 
             // 請求日チェック有無フラグ
