@@ -43,7 +43,7 @@ namespace V03.ELDAREX.FR.ViewModel.Validation
             {
                 return this.InvokeGetNestedDataListProperty(input, getNext, viewData, propertyName);
             }
-            object oldValue = input.Arguments[0];
+            object oldValue = input.Arguments.Count > 0 ? input.Arguments[0] : null;
             if (oldValue == null || typeof(ValidatableNestedViewData).IsAssignableFrom(oldValue.GetType()))
             {
                 return this.InvokeGetNestedDataProperty(input, getNext, viewData, propertyName);
