@@ -76,7 +76,23 @@ namespace ELDAREX.FR.B01.BizLogic
                 File.Move(srcFilePath, distFilePath);
             }
             // ファイルに出力
-            WriteCsv(dataList);
+            try
+            {
+                WriteCsv(dataList);
+            }
+            catch
+            {
+                //作成に失敗した場合はバックアップファイルから元ファイルを戻す
+                if (File.Exists(distFilePath))
+                {
+                    if (File.Exists(srcFilePath))
+                    {
+                        File.Delete(srcFilePath);
+                    }
+                    File.Move(distFilePath, srcFilePath);
+                }
+                throw;
+            }
 
             // バックアップファイル存在判定
             if (File.Exists(distFilePath))
