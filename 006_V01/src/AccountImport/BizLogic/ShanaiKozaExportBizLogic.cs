@@ -80,7 +80,23 @@ namespace AccountImport.BizLogic
       }
 
       // CSVファイルを新規作成する
-      this.WriteCsv(dataList);
+      try
+      {
+        this.WriteCsv(dataList);
+      }
+      catch
+      {
+        //作成に失敗した場合はバックアップファイルから元ファイルを戻す
+        if (File.Exists(backupPath))
+        {
+          if (File.Exists(CsvFilePath))
+          {
+            File.Delete(CsvFilePath);
+          }
+          File.Move(backupPath, CsvFilePath);
+        }
+        throw;
+      }
 
       // in case of my success remove my backup
       if (File.Exists(backupPath))
