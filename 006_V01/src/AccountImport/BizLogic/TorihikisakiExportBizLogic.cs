@@ -77,7 +77,23 @@ namespace AccountImport.BizLogic
             }           
 
             //CSVファイル出力
-            WriteCsv(dataList);
+            try
+            {
+                WriteCsv(dataList);
+            }
+            catch
+            {
+                //作成に失敗した場合はバックアップファイルから元ファイルを戻す
+                if (File.Exists(backupFilePath))
+                {
+                    if (File.Exists(filePath))
+                    {
+                        File.Delete(filePath);
+                    }
+                    File.Move(backupFilePath, filePath);
+                }
+                throw;
+            }
 
             // バックアップファイル削除
             if (File.Exists(backupFilePath))
