@@ -64,7 +64,23 @@ namespace Counterparty.BizLogic
                 File.Move(dirPath, backupFilePath);
             }
 
-            WriteCsv(dataList);
+            try
+            {
+                WriteCsv(dataList);
+            }
+            catch
+            {
+                //作成に失敗した場合はバックアップファイルから元ファイルを戻す
+                if (File.Exists(backupFilePath))
+                {
+                    if (File.Exists(dirPath))
+                    {
+                        File.Delete(dirPath);
+                    }
+                    File.Move(backupFilePath, dirPath);
+                }
+                throw;
+            }
 
             if (File.Exists(backupFilePath))
             {
