@@ -104,7 +104,23 @@ namespace Counterparty.BizLogic
             }
 
             // CSVを作る
-            WriteCsv(dataList);
+            try
+            {
+                WriteCsv(dataList);
+            }
+            catch
+            {
+                //作成に失敗した場合はバックアップファイルから元ファイルを戻す
+                if (File.Exists(backupFilePath))
+                {
+                    if (File.Exists(filePath))
+                    {
+                        File.Delete(filePath);
+                    }
+                    File.Move(backupFilePath, filePath);
+                }
+                throw;
+            }
 
             // バックアップファイルが存在する場合
             if (File.Exists(backupFilePath))
