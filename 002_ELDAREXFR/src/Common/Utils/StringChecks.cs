@@ -133,7 +133,8 @@ namespace ELDAREX.FR.Common.Utils
                 && !StringChecks.InclusiveExclusive.Equals(rangeBoundaryType)
                 && !StringChecks.ExclusiveIgnore.Equals(rangeBoundaryType)
                 && !StringChecks.ExclusiveInclusive.Equals(rangeBoundaryType)
-                && !StringChecks.ExclusiveExclusive.Equals(rangeBoundaryType))
+                && !StringChecks.ExclusiveExclusive.Equals(rangeBoundaryType)
+                && !StringChecks.EqualEqual.Equals(rangeBoundaryType))
             {
                 throw new ArgumentException(string.Format("rangeBoundaryTypeの引数に誤りがあります。rangeBoundaryType：{0}", rangeBoundaryType));
             }
