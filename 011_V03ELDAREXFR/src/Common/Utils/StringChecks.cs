@@ -987,7 +987,10 @@ namespace V03.ELDAREX.FR.Common.Utils
             }
             foreach (var item in list)
             {
-                InitializeDTO(item);
+                if (item != null)
+                {
+                    InitializeDTO(item);
+                }
             }
         }
 
