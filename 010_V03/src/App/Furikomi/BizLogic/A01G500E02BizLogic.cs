@@ -59,6 +59,7 @@ namespace App.Furikomi.BizLogic
         {
             A01G500E02OutputDto outputDto = new A01G500E02OutputDto();
             trailerRecordDifCheckFlg = false;
+            hoshoZuihanUmuSetteichiCheckFlg = false;
 
             // 一時フォルダに退避された一括請求ファイルのファイルパスを取得する
             String tmpFilePath = inputDto.TmpFileName;
