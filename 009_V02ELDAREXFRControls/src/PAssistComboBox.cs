@@ -96,7 +96,7 @@ namespace V03.ELDAREX.FR.Controls
 
             if (this._valueDataSource != null)
             {
-                ret = this._valueDataSource.ToString().CompareTo(this.GetValue(this.SelectedIndex));
+                ret = this._valueDataSource.Equals(this.GetValue(this.SelectedIndex)) ? 0 : 1;
             }
 
             if (ret != 0)
@@ -226,7 +226,7 @@ namespace V03.ELDAREX.FR.Controls
             }
             else
             {
-                value = o.GetType().GetProperty(this.ValueMember).GetValue(o, null);
+                value = this.FilterItemOnProperty(o, this.ValueMember);
             }
             return value;
         }
