@@ -674,6 +674,11 @@ namespace V03.ELDAREX.FR.Controls
 
                 foreach (string[] strArr in arr)
                 {
+                    if (r >= this.EffectiveRowCount)
+                    {
+                        break;
+                    }
+
                     int c = pastePath.ColIndex;
                     foreach (string rawValue in strArr)
                     {
@@ -913,9 +918,9 @@ namespace V03.ELDAREX.FR.Controls
                                 ibs.RemoveAt(ibs.Count - 1);
                                 ibs.Insert(addIndex + i, newObj);
                             }
-                        }
 
-                        index.Add(addIndex + i);
+                            index.Add(addIndex + i);
+                        }
                     }
                 }
 
