@@ -73,15 +73,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation.Validators
     {
     }
 
-    /// <summary>
-    /// Short spelling used by some of this project's ViewData (`[HasSelf]`); the real library has no such
-    /// name. It means the same as [HasSelfValidation].
-    /// </summary>
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
-    public sealed class HasSelfAttribute : HasSelfValidationAttribute
-    {
-    }
-
     /// <summary>Marks a method <c>void M(ValidationResults)</c> that validates its object for a ruleset.</summary>
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = true, Inherited = false)]
     public sealed class SelfValidationAttribute : Attribute

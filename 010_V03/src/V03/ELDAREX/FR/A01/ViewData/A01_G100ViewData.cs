@@ -12,7 +12,7 @@ namespace V03.ELDAREX.FR.A01.ViewData
     /// </summary>
     [DefaultRulesetAttribute(RuleSetName.RS01)]
     [RulesetMapping(RuleSetName.RS01, RuleSetName.NS01, "SaikenJohoList[]")]
-    [HasSelf]
+    [HasSelfValidation]
     public class A01_G100ViewData : ValidatableRootViewData
     {
         /// <summary>

@@ -13,7 +13,7 @@ namespace V03.ELDAREX.FR.A01.ViewData
     /// Viewデータのルートオブジェクトです。
     /// </summary>
     [DefaultRulesetAttribute(RuleSetName.RS01)]
-    [HasSelf]
+    [HasSelfValidation]
     public class A01_G110ViewData : ValidatableRootViewData
     {
         [DisplayName("行")]

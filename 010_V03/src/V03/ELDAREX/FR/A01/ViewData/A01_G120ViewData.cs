@@ -10,7 +10,7 @@ namespace V03.ELDAREX.FR.A01.ViewData
     /// Viewデータのルートオブジェクトです。
     /// </summary>
     [DefaultRulesetAttribute(RuleSetName.RS01)]
-    [Microsoft.Practices.EnterpriseLibrary.Validation.Validators.HasSelf]
+    [Microsoft.Practices.EnterpriseLibrary.Validation.Validators.HasSelfValidation]
     public class A01_G120ViewData : ValidatableRootViewData
     {
         /// <summary>
