@@ -186,6 +186,19 @@ namespace Tests.V03
                 Assert.Equal("0001", screen.ViewData.SaimushaBankCd);
                 Assert.Equal("1234567", screen.ViewData.SaimushaKozaNo);
                 A01_G100ViewNestedDataAssert(screen, "0005", "7654321", "50,000", "2027/01/20");
+
+                // 種別コードが総合振込（21）でないファイルは読み込まない
+                File.WriteAllText(sogo, "1" + "11" + File.ReadAllText(sogo, Encoding.GetEncoding(932)).Substring(3), Encoding.GetEncoding(932));
+                session.Messages.Clear();
+                OnNextModal(form =>
+                {
+                    ChooseFileOnNextDialog(Field<FileDialog>(form, "openFileDialog_sogoFurikomiDataFile"), sogo);
+                    Field<Button>(form, "sansyouButton").PerformClick();
+                    Field<Button>(form, "yomikomiZikkouButton").PerformClick();
+                    form.Close();
+                });
+                Field<Button>(screen, "SogoFurikomiLoadButton").PerformClick();
+                Assert.Equal(string.Format(WarnMessages.W0015, "種別コード", 2), session.Messages.Last().TrimEnd());
             }
         }
 
@@ -216,6 +229,12 @@ namespace Tests.V03
                     OnNextModal(SelectFirstRow);
                     Field<Button>(g110, "button1").PerformClick();
                     Field<TextBox>(g110, "saikenKingakuTextBox").Text = "90,000";
+                    // 金額欄に打った英小文字は入らない（入ると数値でなくなり欄が空になる）
+                    KeyPressEventArgs letter = new KeyPressEventArgs('a');
+                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    typeof(Control).GetMethod("OnPreviewKeyDown", flags).Invoke(Field<TextBox>(g110, "saikenKingakuTextBox"), new object[] { new PreviewKeyDownEventArgs(Keys.A) });
+                    typeof(TextBox).GetMethod("OnKeyPress", flags).Invoke(Field<TextBox>(g110, "saikenKingakuTextBox"), new object[] { letter });
+                    Assert.True(letter.Handled);
                     g110.ValidateChildren();
                     Field<Button>(g110, "ExecutionButton").PerformClick();
                 });
