@@ -110,6 +110,28 @@ namespace Tests.V03
                 string[] csv = File.ReadAllLines(Single(session.Dir, CommonItem.FILENAME_IKKATU_SEIKYU_NAME + "_*" + CommonItem.FILENAME_CSV_NAME + ".csv"), Cp932);
                 Assert.Equal(new[] { "\"80\",\"2\",\"200000\",\"\"", "\"KIROKU00000000000001\",\"120000\",\"\",\"固定値\"", "\"KIROKU00000000000002\",\"80000\",\"\",\"固定値\"" }, csv);
                 MakeWritable(session.Dir);
+
+                // 最後のレコードが連鎖エラー（区分 2）でも、出力するエラー行の CSV には自分のエラー区分（1）が出る
+                foreach (string output in Directory.GetFiles(session.Dir, CommonItem.FILENAME_IKKATU_SEIKYU_NAME + "*"))
+                {
+                    File.Delete(output);
+                }
+                settings.SeikyuKekkaCsvShutsuryoku = true;
+                settings.ShutsuryokuCSVFormatName = "001";
+                try
+                {
+                    Run(session, Application.OpenForms.OfType<A01_G400View>().Single(), Write(session, "rensa.txt", Header("    "), Data("KIROKU00000000000003", 50000, "1", "E001"),
+                        Data("KIROKU00000000000004", 70000, "2", "E001"), Trailer(2, 120000), End()));
+                }
+                finally
+                {
+                    settings.SeikyuKekkaCsvShutsuryoku = csvBefore;
+                    settings.ShutsuryokuCSVFormatName = formatBefore;
+                }
+                Assert.Equal(InfoMessgaes.I0004, session.Messages.Last());
+                csv = File.ReadAllLines(Single(session.Dir, CommonItem.FILENAME_IKKATU_SEIKYU_NAME + "_*" + CommonItem.FILENAME_CSV_NAME + ".csv"), Cp932);
+                Assert.Equal("\"KIROKU00000000000003\",\"50000\",\"1\",\"固定値\"", csv.Single(line => line.Contains("KIROKU")));
+                MakeWritable(session.Dir);
             }
         }
 
