@@ -94,6 +94,8 @@ namespace Tests.V03
                 string addedFormat = Path.Combine(Path.Combine(session.DataDir, App.CSVYomikomiFormatDirName), "9T3");
                 Directory.CreateDirectory(addedFormat);
                 File.WriteAllText(Path.Combine(addedFormat, App.CSVFormatSettingsFileName), "");
+                // フォーマットフォルダの中のフォルダも消える
+                Directory.CreateDirectory(Path.Combine(addedFormat, "sub"));
                 var input = Z01G100Session.Field<ToolStripMenuItem>(menu, "SettingInfoInputToolStripMenuItem");
                 try
                 {
