@@ -25,7 +25,7 @@ namespace Tests.V01
 
         internal V01Session()
         {
-            // ライセンスチェックの後ろ（PLAN §8）: 版1のフレームワーク設定に切り替えてから画面を開く
+            // ライセンスチェックの後ろ: 版1のフレームワーク設定に切り替えてから画面を開く
             ChangeContainer.SetVersion1();
             MessageNotifier.Respond = text => { Messages.Add(text); return Answer(text); };
             Directory.CreateDirectory(Dir);

@@ -46,7 +46,7 @@ namespace Tests.V03
             SettingsAdapter.GetInstance().Data.FileShutsuryokuSaki = Dir;
         }
 
-        /// <summary>ライセンスチェックの後ろ（PLAN §8）からメニューを開く。</summary>
+        /// <summary>ライセンスチェックの後ろからメニューを開く。</summary>
         internal Z01_G100View Open()
         {
             ChangeContainer.SetVersion3();
