@@ -230,10 +230,11 @@ namespace Tests.V03
                     Field<Button>(g110, "button1").PerformClick();
                     Field<TextBox>(g110, "saikenKingakuTextBox").Text = "90,000";
                     // 金額欄に打った英小文字は入らない（入ると数値でなくなり欄が空になる）
+                    TextBox kingaku = Field<TextBox>(g110, "saikenKingakuTextBox");
                     KeyPressEventArgs letter = new KeyPressEventArgs('a');
                     var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                    typeof(Control).GetMethod("OnPreviewKeyDown", flags).Invoke(Field<TextBox>(g110, "saikenKingakuTextBox"), new object[] { new PreviewKeyDownEventArgs(Keys.A) });
-                    typeof(TextBox).GetMethod("OnKeyPress", flags).Invoke(Field<TextBox>(g110, "saikenKingakuTextBox"), new object[] { letter });
+                    typeof(Control).GetMethod("OnPreviewKeyDown", flags).Invoke(kingaku, new object[] { new PreviewKeyDownEventArgs(Keys.A) });
+                    typeof(TextBox).GetMethod("OnKeyPress", flags).Invoke(kingaku, new object[] { letter });
                     Assert.True(letter.Handled);
                     g110.ValidateChildren();
                     Field<Button>(g110, "ExecutionButton").PerformClick();
